@@ -1,0 +1,22 @@
+namespace GarbeRix.com.flexnetoperations.flex.v4 {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:v4.webservices.operations.flexnet.com")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class emailEntitlementResponseType {
+        
+        private GarbeRix.com.flexnetoperations.flex.v4.StatusInfoType statusInfoField;
+        
+        public GarbeRix.com.flexnetoperations.flex.v4.StatusInfoType statusInfo {
+            get {
+                return this.statusInfoField;
+            }
+            set {
+                this.statusInfoField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace GarbeRix.com.flexnetoperations.flex.v4 {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:v4.webservices.operations.flexnet.com")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class setLineItemStateResponseType {
+        
+        private GarbeRix.com.flexnetoperations.flex.v4.StatusInfoType statusInfoField;
+        
+        private failedLineItemStateDataType[] failedDataField;
+        
+        public GarbeRix.com.flexnetoperations.flex.v4.StatusInfoType statusInfo {
+            get {
+                return this.statusInfoField;
+            }
+            set {
+                this.statusInfoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("failedLineItem", IsNullable=false)]
+        public failedLineItemStateDataType[] failedData {
+            get {
+                return this.failedDataField;
+            }
+            set {
+                this.failedDataField = value;
+            }
+        }
+    }
+}
