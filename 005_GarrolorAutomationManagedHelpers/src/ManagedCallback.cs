@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Garrolor.Automation.ManagedScripting;
+using Garrolor.Automation.Scripting.ManagedScripting;
 using System.Runtime.ExceptionServices;
 using System.Dynamic;
 
