@@ -78,7 +78,7 @@ namespace techdb
                 return null;
         }
 
-        internal static object GetDbCommand(ref object connection, ref object transaction, ConnectionType connectionType)
+        internal static dynamic GetDbCommand(ref object connection, ref object transaction, ConnectionType connectionType)
         {
             if (connectionType == ConnectionType.SQLiteType)
             {
@@ -100,7 +100,7 @@ namespace techdb
         /// The command is bound to both the connection and the transaction. Returns null for any
         /// connectionType other than SQLite or OLE DB.
         /// </summary>
-        internal static object GetDbCommand(ref object connection, ref object transaction, ConnectionType connectionType, string query)
+        internal static dynamic GetDbCommand(ref object connection, ref object transaction, ConnectionType connectionType, string query)
         {
             if (connectionType == ConnectionType.SQLiteType)
             {

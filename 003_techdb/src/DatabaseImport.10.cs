@@ -15,14 +15,14 @@ namespace techdb
         public void UpdateInsertProtrusionDefaultValues(ref object _targetConnection, ref object _targetTransaction)
         {   
             // Any connection not recognised as SQLite is treated as SQL Server.
-            ConnectionType cntType = ConnectionType.SQLite;
+            ConnectionType cntType = ConnectionType.SQLiteType;
             if (Utils.IsSQLiteDatabase(ref _targetConnection))
             {
-                cntType = ConnectionType.SQLite;
+                cntType = ConnectionType.SQLiteType;
             }
             else
             {
-                cntType = ConnectionType.SqlServer;
+                cntType = ConnectionType.OleDBType;
             }
 
            

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Data.SQLite;
-using DataAccessAdapter;
 namespace techdb
 {
     public partial class DatabaseImport
@@ -14,7 +13,7 @@ namespace techdb
             int intReturn = 0;
             // Picks the command type from the connection itself, so one method serves both SQLite
             // and SQL Server targets; the same SQL text must stay valid on both.
-            ConnectionType connectionType = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLiteConnection : ConnectionType.SqlClientConnection;
+            ConnectionType connectionType = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             try
             {
                 // The command is bound to the caller's transaction, so these updates commit or

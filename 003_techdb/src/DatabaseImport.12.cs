@@ -20,14 +20,14 @@ namespace techdb
             string selectQuery = "Select ID, MapToFeature from FeaDetail order by id asc";
             ConnectionType sourceSQliteType, targetSQliteType;
             if (Utils.IsSQLiteDatabase(ref _sourceConnection))
-                sourceSQliteType = ConnectionType.SQLITE;
+                sourceSQliteType = ConnectionType.SQLiteType;
             else
-                sourceSQliteType = ConnectionType.SQLSERVER;
+                sourceSQliteType = ConnectionType.OleDBType;
 
             if (Utils.IsSQLiteDatabase(ref _targetConnection))
-                targetSQliteType = ConnectionType.SQLITE;
+                targetSQliteType = ConnectionType.SQLiteType;
             else
-                targetSQliteType = ConnectionType.SQLSERVER;
+                targetSQliteType = ConnectionType.OleDBType;
 
             try
             {

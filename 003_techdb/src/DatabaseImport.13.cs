@@ -8,12 +8,12 @@ namespace techdb
         {
             int updateRowCount = 0;
             string sqlQuery = string.Empty;
-            var connectionType = ConnectionType.MicrosoftSQL;
+            var connectionType = ConnectionType.OleDBType;
 
             // The command type defaults to Microsoft SQL Server unless the connection is detected
             // as SQLite.
             if (Utils.IsSQLiteDatabase(ref _targetConnection))
-                connectionType = ConnectionType.SQLite;
+                connectionType = ConnectionType.SQLiteType;
 
             try
             {
@@ -60,10 +60,10 @@ namespace techdb
         {
             int updateRowCount = 0;
             string sqlQuery = string.Empty;
-            var connectionType = ConnectionType.MicrosoftSQL;
+            var connectionType = ConnectionType.OleDBType;
 
             if (Utils.IsSQLiteDatabase(ref _targetConnection))
-                connectionType = ConnectionType.SQLite;
+                connectionType = ConnectionType.SQLiteType;
 
             try
             {

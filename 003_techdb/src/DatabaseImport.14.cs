@@ -9,7 +9,7 @@ namespace techdb
     {
         public void UpdateFeedSpeedMethodForOperation(ref object _targetConnection, ref object _targetTransaction)
         {
-            ConnectionType connectionType = (Utils.IsSQLiteDatabase(ref _targetConnection) == true) ? ConnectionType.SQLite : ConnectionType.MSAccess;
+            ConnectionType connectionType = (Utils.IsSQLiteDatabase(ref _targetConnection) == true) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
             var cmd = "SELECT [KEY] FROM OPERATION";
             using (var operationCmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType, cmd))

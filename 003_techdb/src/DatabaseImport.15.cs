@@ -5,9 +5,6 @@ using System.Data.SQLite;
 
 using System.Data.Common;
 using System.Data.SqlClient;
-using static techdb.CWAPIControl;
-using static techdb.IMachine;
-using static techdb.DbColumns;
 
 namespace techdb
 {
@@ -23,7 +20,7 @@ namespace techdb
         {
             try
             {
-                ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SQLServer;
+                ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
                 // 117 is the mill operation type whose parameter tables receive this conversion.
                 int requestedMillOperationType = 117;

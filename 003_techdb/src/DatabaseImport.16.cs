@@ -10,7 +10,7 @@ namespace techdb
         {
             // A SQLite connection gets SQLite commands, and any other connection falls back to
             // OleDb. Every command below uses this type.
-            ConnectionType targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.System_Data_SQLite : ConnectionType.System_Data_OleDb;
+            ConnectionType targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             string commandText = "SELECT ID FROM TurnOperations";
             dynamic queryDbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, targetConnectionType, commandText);
             using (queryDbCommand as System.IDisposable)

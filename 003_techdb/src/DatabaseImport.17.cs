@@ -13,7 +13,7 @@ namespace techdb
             string sqlCommand = string.Empty;
             // The connection is inspected, not assumed, so the same lookup runs against either a
             // SQLite or a SQL Compact target. The command is then built for that engine.
-            ConnectionType connType = techdb.Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SQLCompact;
+            ConnectionType connType = techdb.Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             // nToolType is an int, so the text appended here is only an optional minus sign and
             // digits. For example, tool type 5 gives "... where ToolType = 5".
             sqlCommand = "SELECT [Dia_field] FROM ToolDiaField where ToolType = " + nToolType.ToString();

@@ -16,7 +16,7 @@ namespace techdb
             // caught and only logged, so the caller never sees an exception.
             try
             {
-                ConnectionType connType = (Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SQLServer);
+                ConnectionType connType = (Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType);
                 string tableName = string.Empty;
                 // Only 2 and 3 map to a table; any other value leaves tableName empty and the
                 // statements target "[]".

@@ -1,25 +1,7 @@
-using CanvasWorks;
-using Capp;
-using Changeover;
-using Common;
-using CWComDB;
-using DBCommon;
-using DBTransaction;
-using FilterComparison;
-using ImportExportCommon;
-using ProgressControl;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using static CanvasWorks.EventEnumerations;
-using static CanvasWorks.GlobalConfigurations;
-using static Common.ConstDeclaration;
-using static Common.MappingString;
-using static Common.StringConstants;
-using static ImportExportCommon.ConstDeclaration;
-using static ProgressControl.ConnectionType;
-using static PropertiesTechTablesImportExport.ConstDeclaration;
 
 
 namespace techdb
@@ -34,7 +16,7 @@ namespace techdb
         /// </summary>
         public void UpdateWIPLeftOver(ref object _targetConnection, ref object _targetTransaction)
         {
-            ConnectionType importType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.OLEDB;
+            ConnectionType importType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             int count = 0;
             var m_Query = "SELECT ID FROM TurnOperations";
 

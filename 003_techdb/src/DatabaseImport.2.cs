@@ -11,8 +11,8 @@ namespace techdb
         public bool DeleteTableRecords(ref object _sourceConnection, ref object _targetConnection, ref object _sourceTransaction, ref object _targetTransaction, ref List<TDBTables> tables)
         {
             string sqlCommand = System.String.Empty;
-            ConnectionType source = (Utils.IsSQLiteDatabase(ref _sourceConnection)) ? ConnectionType.SQLITE : ConnectionType.MSACCESS;
-            ConnectionType target = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLITE : ConnectionType.MSACCESS;
+            ConnectionType source = (Utils.IsSQLiteDatabase(ref _sourceConnection)) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
+            ConnectionType target = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
             try
             {
@@ -107,8 +107,8 @@ namespace techdb
 
         public void CopyRecords(ref object _sourceConnection, ref object _targetConnection, ref object _sourceTransaction, ref object _targetTransaction, ref List<TDBTables> tables, ref dynamic command)
         {
-            ConnectionType source = (Utils.IsSQLiteDatabase(ref _sourceConnection)) ? ConnectionType.SQLITE : ConnectionType.MSACCESS;
-            ConnectionType target = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLITE : ConnectionType.MSACCESS;
+            ConnectionType source = (Utils.IsSQLiteDatabase(ref _sourceConnection)) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
+            ConnectionType target = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             foreach (TDBTables table in tables)
             {
                 try

@@ -11,7 +11,7 @@ namespace techdb
         /// </summary>
         public void UpdateBaxisparameter(ref object _targetConnection, ref object _targetTransaction)
         {
-            ConnectionType _targetDBType = Utils.IsSQLiteDatabase(ref _targetConnection) == true ? ConnectionType.SQLite : ConnectionType.Sql;
+            ConnectionType _targetDBType = Utils.IsSQLiteDatabase(ref _targetConnection) == true ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
             int cou1 = 0;
             string qry = "SELECT ID FROM TurnOperations where ID <= 8" ;

@@ -12,7 +12,7 @@ namespace techdb
 		/// </summary>
 		public void UpdateTurnSpindleParams(ref object _targetConnection, ref object _targetTransaction)
 		{
-			ConnectionType type = (Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SqlLite : ConnectionType.SqlServer);
+			ConnectionType type = (Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType);
 			int result = 0;
 			string query = "SELECT ID FROM TurnOperations";
 			object dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, type, query);

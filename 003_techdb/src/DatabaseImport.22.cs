@@ -14,7 +14,7 @@ namespace techdb
         /// </summary>
         public void UpdateTurnSpindleMode(ref Object _targetConnection, ref Object _targetTransaction)
         {
-            ConnectionType _dbType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SQLServer;
+            ConnectionType _dbType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             int _iResult = 0;
             string _sSQL = "SELECT ID FROM TurnOperations where id in(9,12,14,15)";
             using (dynamic _dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, _dbType,

@@ -4,11 +4,11 @@ using System.Data;
 
 namespace techdb
 {
-    public class DatabaseImport
+    public partial class DatabaseImport
     {
         public void EDMDefaultOpParams(ref object _targetConnection, ref object _targetTransaction)
         {
-            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.IsSQLiteConnection : ConnectionType.IsNotSQLiteConnection;
+            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             string text = "SELECT * FROM EDMDefPrmDesc";
             dynamic dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType, text);
             using (dbCommand)

@@ -1,6 +1,4 @@
-using LZCictDataClasses.Clsdb;
 using System;
-using static techdb.OMCImport;
 
 namespace techdb
 {
@@ -14,7 +12,7 @@ namespace techdb
         /// </summary>
         public void UpdateMaxSpindleSpeed(int machineType, ref object _targetConnection, ref object _targetTransaction)
         {
-            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SqlServer;
+            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
             string tableName = string.Empty;
             switch (machineType)

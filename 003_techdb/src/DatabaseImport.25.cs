@@ -12,7 +12,7 @@ namespace techdb
         /// </summary>
         public void TurnDefaultOpParams(ref object _targetConnection, ref object _targetTransaction)
         {
-            ConnectionType selectedType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SqlServer;
+            ConnectionType selectedType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
             string queryString = "SELECT * FROM TurnDefPrmDesc";
 

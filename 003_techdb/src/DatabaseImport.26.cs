@@ -9,7 +9,7 @@ namespace techdb
 		{
 			// Both the source read and the updates use the target connection and transaction, so
 			// DefPrmDesc is read from the same database that DefPrmOpPrms lives in.
-			ConnectionType type = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.Access;
+			ConnectionType type = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
 			string sqlCommand = "SELECT * FROM DefPrmDesc";
 

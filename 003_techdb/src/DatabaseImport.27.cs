@@ -17,7 +17,7 @@ namespace techdb
         {
             int j = 0;
 
-            ConnectionType connType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.OLEDb;
+            ConnectionType connType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
             try
             {

@@ -14,7 +14,7 @@ namespace techdb
         public void UpdateEDMStrategyParams(ref object _targetConnection, ref object _targetTransaction)
         {
             int iParamIdx = 0;
-            ConnectionType iConType = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLite : ConnectionType.Oledb;
+            ConnectionType iConType = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
             try
             {

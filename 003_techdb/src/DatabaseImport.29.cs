@@ -23,7 +23,7 @@ namespace techdb
 
 
                 // Anything that is not SQLite is treated as an Access database.
-                ConnectionType connectionType = (Utils.IsSQLiteDatabase(ref _targetConnection) == true) ? ConnectionType.SQLite : ConnectionType.MSAccess;
+                ConnectionType connectionType = (Utils.IsSQLiteDatabase(ref _targetConnection) == true) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
                 dynamic targetCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType);
 
                 // Disposing the command here leaves the connection and transaction open for the
@@ -78,7 +78,7 @@ namespace techdb
                 string strToExecute = string.Empty;
 
 
-                ConnectionType connectionType = (Utils.IsSQLiteDatabase(ref _targetConnection) == true) ? ConnectionType.SQLite : ConnectionType.MSAccess;
+                ConnectionType connectionType = (Utils.IsSQLiteDatabase(ref _targetConnection) == true) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
                 dynamic targetCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType);
 
                 using (targetCommand)

@@ -15,7 +15,7 @@ namespace techdb
 			try
 			{
 				// Anything not detected as SQLite is passed as Unknown.
-				ConnectionType connectionType = ((Utils.IsSQLiteDatabase(ref _connection) == true) ? ConnectionType.SQLiteDBConn : ConnectionType.Unknown);
+				ConnectionType connectionType = ((Utils.IsSQLiteDatabase(ref _connection) == true) ? ConnectionType.SQLiteType : ConnectionType.OleDBType);
 				string text = "select version from techdbverinfotable";
 				using (dynamic obj = ConnectionFactory.GetDbCommand(ref _connection, ref _transaction, connectionType, text))
 				{

@@ -18,8 +18,8 @@ namespace techdb
                 int numberRowsUpdated = 0;
                 string strQuery = string.Empty;
                 var connectionType = Utils.IsSQLiteDatabase(ref _targetConnection)
-                    ? ConnectionType.SQLite
-                    : ConnectionType.MSAccess;
+                    ? ConnectionType.SQLiteType
+                    : ConnectionType.OleDBType;
                 using (var _targetCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType))
                 {
                     _targetCommand.Connection = _targetConnection;
@@ -64,8 +64,8 @@ namespace techdb
                 string strQuery = string.Empty;
                 string shankLenQueryStr = string.Empty;
                 var connectionType = Utils.IsSQLiteDatabase(ref _targetConnection)
-                    ? ConnectionType.SQLite
-                    : ConnectionType.MSAccess;
+                    ? ConnectionType.SQLiteType
+                    : ConnectionType.OleDBType;
                 List<int> toolIds = new List<int>();
 
                 // Only the first column is read, so column 0 of MchToolTypeDesc is taken as the

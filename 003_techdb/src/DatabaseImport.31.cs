@@ -21,7 +21,7 @@ namespace techdb
 
                 // The connection is held as object so one method serves SQL Server, SQLite and
                 // Access; every command below is built through ConnectionFactory for that reason.
-                ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.Default;
+                ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
                 // The connection string decides the UPDATE dialect below; a database type other
                 // than the three handled leaves sqlQuery empty for that table.
@@ -164,7 +164,7 @@ namespace techdb
         {
             try
             {
-                ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.Default;
+                ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
                 string sqlCommand = string.Empty;
                 string sqlQuery = string.Empty;

@@ -16,7 +16,7 @@ namespace techdb
         {
             try
             {
-                ConnectionType targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SQLServer;
+                ConnectionType targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
                 string tableName = string.Empty;
                 // Only machine types 1 and 3 map to a table. Any other value leaves tableName
                 // empty, the UPDATE targets "[]" and fails, and only the error log records it.
@@ -61,7 +61,7 @@ namespace techdb
             try
             {
 
-                ConnectionType targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SQLServer;
+                ConnectionType targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
                 string qurey = string.Empty;
                 int rowCount = 0;
                 string tableName = "DefPrmProbeFeaOperParams";
@@ -90,8 +90,8 @@ namespace techdb
             try
             {
                 int rowCount = 0;
-                ConnectionType sourceConnectionType = Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLite : ConnectionType.SQLServer;
-                ConnectionType targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SQLServer;
+                ConnectionType sourceConnectionType = Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
+                ConnectionType targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
                 List<object> idList = new List<object>();
                 // The IDs are read from the source database, but the inserts below select from
                 // TapFeaOperParams on the target connection.

@@ -9,14 +9,6 @@ namespace techdb
 {
     public partial class DatabaseImport
     {
-        /// <summary>
-        /// Clone gives this class its own writable copy of the current culture's number format, so
-        /// the culture-wide instance is never modified. Every value written into the SQL text is
-        /// formatted through it.
-        /// </summary>
-        NumberFormatInfo numberFormat = (NumberFormatInfo)NumberFormatInfo.CurrentInfo.Clone();
-
-
         #region SQL SERVER FUNCTIONS
         /// <summary>
         /// Returns the default value for a column. If the column name is in ColumnNameForConversion
@@ -76,7 +68,7 @@ namespace techdb
             string finalvalue = string.Empty;
             // The column list is read from the target connection, not the source, so the statement
             // always matches the target table's schema.
-            GetTableFields(TableName, (targetissqlite == true ? ConnectionType.SQLiteType : ConnectionType.SQLServerType), ref _targetConnection, ref SourceField_dictionary, null);
+            GetTableFields(TableName, (targetissqlite == true ? ConnectionType.SQLiteType : ConnectionType.OleDBType), ref _targetConnection, ref SourceField_dictionary, null);
             
 
             for (int i = 0; i < SourceField_dictionary.Count; i++)
@@ -231,7 +223,7 @@ namespace techdb
             List<string> updatestatement_list = new List<string>();
 
             string Insert_Clause = string.Empty;
-            GetTableFields(TableName_target, (targetissqlite == true ? ConnectionType.SQLiteType : ConnectionType.SQLServerType), ref _targetConnection, ref SourceField_dictionary, null);
+            GetTableFields(TableName_target, (targetissqlite == true ? ConnectionType.SQLiteType : ConnectionType.OleDBType), ref _targetConnection, ref SourceField_dictionary, null);
             Insert_Clause = "INSERT INTO [" + TableName_target + "] (";
             string insertfields = "";
             string actualfields = "";
@@ -309,7 +301,7 @@ namespace techdb
                 AddLogs(sqlstatement);
                 // Each statement is logged before it runs, so the log shows the last SQL attempted
                 // if an exception escapes.
-                using (var dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, (targetissqlite == true ? ConnectionType.SQLiteType : ConnectionType.SQLServerType), sqlstatement))
+                using (var dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, (targetissqlite == true ? ConnectionType.SQLiteType : ConnectionType.OleDBType), sqlstatement))
                 {
                     _count = _count + dbCommand.ExecuteNonQuery();
                 }
@@ -323,7 +315,7 @@ namespace techdb
             foreach (string sqlstatement in updatestatement_list)
             {
                 AddLogs(sqlstatement);
-                using (var dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, (targetissqlite == true ? ConnectionType.SQLiteType : ConnectionType.SQLServerType), sqlstatement))
+                using (var dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, (targetissqlite == true ? ConnectionType.SQLiteType : ConnectionType.OleDBType), sqlstatement))
                 {
                     _count = _count + dbCommand.ExecuteNonQuery();
                 }

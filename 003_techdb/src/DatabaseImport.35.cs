@@ -18,7 +18,7 @@ namespace techdb
          private int GetmaxID(ref object _sourceConnection, ref object _targetConnection, ref object _sourceTransaction, ref object _targetTransaction, string TableName)
         {
             bool val1 = Utils.IsSQLiteDatabase(ref _sourceConnection);
-            ConnectionType ConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) == true ? ConnectionType.SQLite : ConnectionType.Oracle;
+            ConnectionType ConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) == true ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             try
             {
                 String query = "SELECT MAX(ID) as Maxid from " + TableName;
@@ -55,7 +55,7 @@ namespace techdb
         private List<int> GetPrimeinsertIDList(ref object _sourceConnection, ref object _targetConnection, ref object _sourceTransaction, ref object _targetTransaction, string TableName, string whereclause, string fieldname)
         {
             bool val1 = Utils.IsSQLiteDatabase(ref _sourceConnection);
-            ConnectionType ConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) == true ? ConnectionType.SQLite : ConnectionType.Oracle;
+            ConnectionType ConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) == true ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             List<int> queryList = new List<int>();
             String query = "SELECT distinct " + fieldname + " from " + TableName + " "+ whereclause;
             dynamic cmdValidateRec = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, ConnectionType, query);

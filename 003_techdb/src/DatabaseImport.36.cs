@@ -11,7 +11,7 @@ namespace techdb
         void Buildinsertquery_BarrelTool(ref object _sourceConnection,ref object _targetConnection,ref object _sourceTransaction,ref object _targetTransaction,string TableName_src, string TableName_target,string whereclause,string fieldname)
         {
             bool blIsSQLite = Utils.IsSQLiteDatabase(ref _sourceConnection);
-            ConnectionType sConnection = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDbType;
+            ConnectionType sConnection = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
             # region "Fields"
             var lstTareget = new List<TableField>();
@@ -208,7 +208,7 @@ namespace techdb
           
             try
             {
-                ConnectionType sConnection = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDbType;
+                ConnectionType sConnection = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
                 string sQuery = string.Empty;
                 string strtablename = tablename1;
 

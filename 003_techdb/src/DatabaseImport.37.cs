@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Resources;
-using OleDB2SQL.Properties;
 using System.Data.Odbc;
 using System.Data.OracleClient;
 using System.Data.SQLite;
@@ -23,7 +22,7 @@ namespace techdb
         /// </summary>
         public void UpdatePrimeTurnUseRetractRapidParams(ref object _targetConnection, ref object _targetTransaction)
         {
-            ConnectionType _targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SQLServer;
+            ConnectionType _targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             string sqlText = "SELECT ID FROM TurnOperations where ID in(1,2,5,6,8)";
             using (dynamic _tableCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, _targetConnectionType, sqlText))
             {
@@ -80,7 +79,7 @@ namespace techdb
             try
             {
                 string sqlText = string.Empty;
-                ConnectionType _targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SQLServer;
+                ConnectionType _targetConnectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
                 DatabaseType _targetDatabaseType = Utils.GetDatabaseType(((dynamic)_targetConnection).ConnectionString);
 
                 foreach (HoldershapeEnum item in HoldershapeEnumresults)

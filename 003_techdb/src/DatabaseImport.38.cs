@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
-using techdb.DatabaseChecking;
 using System.Data.SQLite;
-using techdb.UtilitiesClass;
 
 namespace techdb
 {

@@ -14,7 +14,7 @@ namespace techdb
             try
             {
                 // Anything not recognised as SQLite is treated as SQL Server.
-                ConnectionType v = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.MsSqlType;
+                ConnectionType v = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
                 string strMillFeatureNames = string.Empty;
                 string strMillFeatureAttrids = string.Empty;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Data.SQLite;
 using System.Linq;
-using ErrorManager;
 using techdb;
 
 namespace techdb
@@ -17,7 +16,7 @@ public	partial class DatabaseImport
 		/// </summary>
 		private void BuildInsertCommand(ref List<TableField> targetColumns, ref List<TableField> sourceColumns, ref dynamic reader, ref dynamic insertCommand)
 		{
-			ConnectionType num = (Utils.IsSQLiteDatabase(ref insertCommand) ? ConnectionType.SQLiteType : ConnectionType.OleDbType);
+			ConnectionType num = (Utils.IsSQLiteDatabase(ref insertCommand) ? ConnectionType.SQLiteType : ConnectionType.OleDBType);
 			string columnName = string.Empty;
 			int num2 = 0;
 			while (true)

@@ -124,7 +124,7 @@ namespace techdb
                     {
                         // A column without a default gets a placeholder: "-" for string types and
                         // "0" for all others. Other connection types keep the empty string.
-                        if (connectionType == ConnectionType.OleDbType)
+                        if (connectionType == ConnectionType.OleDBType)
                         {
                             if (IsStringType((System.Data.OleDb.OleDbType)dataType))
                             {
@@ -157,7 +157,7 @@ namespace techdb
                 {
                     if (extraFields.PRIMARY_KEY)
                     {
-                        if (connectionType == ConnectionType.OleDbType)
+                        if (connectionType == ConnectionType.OleDBType)
                         {
                             using (System.Data.DataTable pks = ((dynamic)_connection).GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Primary_Keys, new object[] { null, null, tableName }))
                             {
@@ -183,7 +183,7 @@ namespace techdb
                     // empty string.
                     if (extraFields.CONSTRAINTS)
                     {
-                        if (connectionType == ConnectionType.OleDbType)
+                        if (connectionType == ConnectionType.OleDBType)
                         {
                             Dictionary<string, string> tableConstraints = new Dictionary<string, string>();
                             GetTableConstraints(tableName, ref _connection, ref tableConstraints);
@@ -299,7 +299,7 @@ namespace techdb
                     }
                     else
                     {
-                        if (connectionType == ConnectionType.OleDbType)
+                        if (connectionType == ConnectionType.OleDBType)
                         {
                             if (IsStringType((System.Data.OleDb.OleDbType)dataType))
                             {
@@ -330,7 +330,7 @@ namespace techdb
                 {
                     if (extraFields.PRIMARY_KEY)
                     {
-                        if (connectionType == ConnectionType.OleDbType)
+                        if (connectionType == ConnectionType.OleDBType)
                         {
                             using (System.Data.DataTable pks = ((dynamic)_connection).GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Primary_Keys, new object[] { null, null, tableName }))
                             {
@@ -351,7 +351,7 @@ namespace techdb
                     }
                     if (extraFields.CONSTRAINTS)
                     {
-                        if (connectionType == ConnectionType.OleDbType)
+                        if (connectionType == ConnectionType.OleDBType)
                         {
                             Dictionary<string, string> tableConstraints = new Dictionary<string, string>();
                             GetTableConstraints(tableName, ref _connection, ref tableConstraints);

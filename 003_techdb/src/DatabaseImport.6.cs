@@ -132,7 +132,7 @@ namespace techdb
         {
             // The connection kind decides which command type ConnectionFactory builds, so both
             // databases share the same SQL text.
-            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLite : ConnectionType.OleDb;
+            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             List<TableField> fields = new List<TableField>();
             GetTableFields(tableName, connectionType, ref _sourceConnection, ref fields);
 
@@ -173,7 +173,7 @@ namespace techdb
         /// </summary>
         public void UpdateTurnThreadChamferValues(ref object _sourceConnection, ref object _sourceTransaction)
         {
-            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLite : ConnectionType.OleDb;
+            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             string tableName = string.Empty;
 
             tableName = "TurnThrdThreadOperParams";

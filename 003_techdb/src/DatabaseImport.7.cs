@@ -17,7 +17,7 @@ namespace techdb
             int num = 0;
             // Connection kind is decided once and reused for every command and schema lookup in
             // this pass.
-            ConnectionType _sourceConnectionType = (Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLite : ConnectionType.SqlClient);
+            ConnectionType _sourceConnectionType = (Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType);
             try
             {
                 string cmdText = "SELECT [KEY] FROM OPERATION";

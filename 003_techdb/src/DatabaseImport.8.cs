@@ -9,7 +9,7 @@ namespace techdb
         /// </summary>
         public void ResetDefaultForNewFieldsTable(ref object _targetConnection, ref object _targetTransaction)
         {
-            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.SqlServer;
+            ConnectionType connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             string sql = "UPDATE DefaultForNewFields SET IsNewField = 0";
             dynamic cmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType, sql);
             // The command is dynamic, so disposal is bound at runtime; the caller's connection and

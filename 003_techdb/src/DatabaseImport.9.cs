@@ -10,7 +10,7 @@ namespace techdb
         public void AddDefaultValues(ref object _targetConnection, ref object _targetTransaction)
         {
             // Any connection that is not SQLite is handled with SQL Server quoting.
-            ConnectionType _targetConnecionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteConnection : ConnectionType.MSSQLConnection;
+            ConnectionType _targetConnecionType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             string mSQuery = null;
             mSQuery = "SELECT * FROM DefaultForNewFields";
             dynamic td = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, _targetConnecionType, mSQuery);
@@ -114,7 +114,7 @@ namespace techdb
         /// </summary>
         private static string QuoteIdentifier(string name, ConnectionType connectionType)
         {
-            if (connectionType == ConnectionType.SQLiteConnection)
+            if (connectionType == ConnectionType.SQLiteType)
                 return "\"" + name.Replace("\"", "\"\"") + "\"";
             return "[" + name.Replace("]", "]]") + "]";
         }

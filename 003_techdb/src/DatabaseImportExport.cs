@@ -12,8 +12,8 @@ namespace techdb
             {
                 // The SQL dialect is chosen separately for each connection, so the source and
                 // target can be different engines.
-                ConnectionType sourceDatabaseType = Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLite : ConnectionType.MSSQL;
-                ConnectionType targetDatabaseType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.MSSQL;
+                ConnectionType sourceDatabaseType = Utils.IsSQLiteDatabase(ref _sourceConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
+                ConnectionType targetDatabaseType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
                 // Get tables of target database
                 if (targetDatabaseTables.Count == 0)
@@ -142,7 +142,7 @@ namespace techdb
             try
             {
                 // The target engine decides which command type GetDbCommand builds.
-                ConnectionType targetDatabaseType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.MSSQL;
+                ConnectionType targetDatabaseType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
                 string query = "SELECT COUNT(*) FROM [GlobalSettings]";
                 dynamic dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, targetDatabaseType, query);
                 using (dbCommand)
@@ -170,7 +170,7 @@ namespace techdb
         {
             try
             {
-                ConnectionType targetDatabaseType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLite : ConnectionType.MSSQL;
+                ConnectionType targetDatabaseType = Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
                 string query = "SELECT COUNT(*) FROM [GlobalSettings]";
                 dynamic dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, targetDatabaseType, query);
                 using (dbCommand)

@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
-using techdb.System;
-using techdb.System.QUAVEVIODataSetTableAdapters;
-using techdb.System.Objects;
 
 namespace techdb
 {
@@ -13,8 +10,8 @@ namespace techdb
         public void UpdateMSHoleConfigParams(ref dynamic _sourceConnection, ref dynamic _targetConnection, ref dynamic _sourceTransaction, ref dynamic _targetTransaction)
         {
             int numrows = 0;
-            ConnectionType connectionTypeSource = (Utils.IsSQLiteDatabase(ref _sourceConnection)) ? ConnectionType.SQLite : ConnectionType.MSAccess;
-            ConnectionType connectionTypeTarget = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLite : ConnectionType.MSAccess;
+            ConnectionType connectionTypeSource = (Utils.IsSQLiteDatabase(ref _sourceConnection)) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
+            ConnectionType connectionTypeTarget = (Utils.IsSQLiteDatabase(ref _targetConnection)) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             try
             {
                 // Both 1 and -1 are matched because the databases may store true as either value,

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Common;
 
-using cafof;
 
 namespace techdb
 {
@@ -11,7 +10,7 @@ namespace techdb
         {
             int s = 0;
             int index = 0;
-            ConnectionType mConnectionType = (Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLLITE : ConnectionType.SQLSERVER);
+            ConnectionType mConnectionType = (Utils.IsSQLiteDatabase(ref _targetConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType);
             try
             {
                 string strSQL = "SELECT * FROM FeaAttribute WHERE FeaAttribute.[Default]=1 OR FeaAttribute.[Default]=-1";

@@ -4,14 +4,7 @@ using System.Data.SQLite;
 using System.Data;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using StabLibraryLimited;
-using CWShared;
-using isel.CustomTools;
-using CREWUtils;
-using CREWAO.SECSUtils;
-using CREWAO;
 using System.Data.OleDb;
-using CREWDatabaseLib;
 using System.Data.Common;
 
 namespace techdb
@@ -37,7 +30,7 @@ namespace techdb
             // Detects SQLite so the command factory builds a matching command type; the connection
             // and transaction are passed through unchanged.
             ConnectionType _connectionType = Utils.IsSQLiteDatabase(ref _targetConnection) ?
-                ConnectionType.SQLITE : ConnectionType.IDBConnection;
+                ConnectionType.SQLiteType : ConnectionType.OleDBType;
             int _row = 0;
             string _query = "SELECT ID FROM TurnOperations";
 

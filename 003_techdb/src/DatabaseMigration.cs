@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
-using Utils;
+using static techdb.Utils;
 
 namespace techdb
 {
@@ -174,8 +174,8 @@ namespace techdb
 
                         // The command type for the write side comes from the connection opened on
                         // targetDBConnString. Either side can be SQLite or Access.
-                        ConnectionType tgtConnectionType = Utils.IsSQLiteDatabase(ref sourceDbConnection) ? ConnectionType.SQLITE : ConnectionType.MSACCESS;
-                        ConnectionType srcConnectionType = Utils.IsSQLiteDatabase(ref targetDbConnection) ? ConnectionType.SQLITE : ConnectionType.MSACCESS;
+                        ConnectionType tgtConnectionType = Utils.IsSQLiteDatabase(ref sourceDbConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
+                        ConnectionType srcConnectionType = Utils.IsSQLiteDatabase(ref targetDbConnection) ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
 
                         bool ignoreVersionCheck = (inputParams["forceToImport"] == "true");
 
@@ -518,7 +518,7 @@ namespace techdb
                                             if (version <= 2002)
                                             {
                                                 //while importing Turn data from old db(2002), need to update the defaults for newly introduced fields
-                                                dbImport.AddDefaultValues(ref sourceDbConnection, tgtDBTransaction);
+                                                dbImport.AddDefaultValues(ref sourceDbConnection, ref tgtDBTransaction);
                                             }
 
                                             if (2005 >= version)
@@ -659,7 +659,7 @@ namespace techdb
 
                                             if (version < 2009 || (version == 2009 && buildVersion <= 4))
                                             {
-                                                dbImport.ValidateMchTurretToActive(3, ref sourceDbConnection, tgtDBTransaction);
+                                                dbImport.ValidateMchTurretToActive(3, ref sourceDbConnection, ref tgtDBTransaction);
                                                 dbImport.ImportDataFromOldTableToNew(ref targetDbConnection, ref sourceDbConnection, ref srcDBTransaction, ref tgtDBTransaction, ref oCmd, "DefPrmMultiAxisOperParams", "DefPrmMultiAxisLinkAndAxisControlOpParams");
 
                                                 dbImport.ImportDataFromOldTableToNew(ref targetDbConnection, ref sourceDbConnection, ref srcDBTransaction, ref tgtDBTransaction, ref oCmd, "MultiAxisOperParams", "MultiAxisLinkAndAxisControlOpParams");

@@ -18,8 +18,8 @@ namespace techdb
             int s = 0;
             // Each connection is checked on its own, so source and target may be different
             // database kinds.
-            ConnectionType sConectionType = Utils.IsSQLiteDatabase(ref _sourceConnection) == true ? ConnectionType.SQLite : ConnectionType.Oracle;
-            ConnectionType tConectionType = Utils.IsSQLiteDatabase(ref _targetConnection) == true ? ConnectionType.SQLite : ConnectionType.Oracle;
+            ConnectionType sConectionType = Utils.IsSQLiteDatabase(ref _sourceConnection) == true ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
+            ConnectionType tConectionType = Utils.IsSQLiteDatabase(ref _targetConnection) == true ? ConnectionType.SQLiteType : ConnectionType.OleDBType;
             try
             {
                 var cmdTarget = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, tConectionType);
