@@ -15,12 +15,13 @@ namespace Examples
             switch (args.FirstOrDefault())
             {
                 case "eureka": return EurekaExample.Run(rest);
+                case "garberix": return GarbeRixExample.Run(rest);
                 case "techdb": return TechdbExample.Run(rest);
                 case "script": return ScriptingExample.RunScript(rest);
                 case "callback": return ManagedHelpersExample.Run(rest);
                 case "assembly-path": return ScriptingExample.ResolveAssembly(rest);
                 default:
-                    Console.WriteLine("usage: Examples.exe eureka FILE | techdb check|import|register|unregister|feedspeed|echo ... | script FILE INCLUDEDIR... | assembly-path NAME FOLDER... | callback EXPRESSION");
+                    Console.WriteLine("usage: Examples.exe eureka FILE | garberix COMMAND ... | techdb check|import|register|unregister|feedspeed|echo ... | script FILE INCLUDEDIR... | assembly-path NAME FOLDER... | callback EXPRESSION");
                     return 2;
             }
         }

@@ -1,0 +1,12 @@
+namespace GarbeRix.Model
+{
+    /// <summary>
+    /// What a caller is doing with its activation IDs.
+    /// </summary>
+    public enum State
+    {
+        ACTIVATE,
+        DEACTIVATE,
+        REACTIVATE
+    }
+}
