@@ -83,6 +83,22 @@ namespace Tests
             Assert.False(_host.IsVariableSet("b").ResultValue);
         }
 
+        /// <summary>S1: a script file and a JSON file imported under identifiers serve a module's imports.</summary>
+        [Fact]
+        public void ImportsSystemDocumentsUnderIdentifiers()
+        {
+            Write(_include, "legacy.js", "export function next(x) { return x + 1; }");
+            Write(_include, "config.json", "{ \"start\": 41 }");
+            using (var host = new ScriptingHostManaged(ScriptingHostSettings.None, new[] { _include }, Array.Empty<string>()))
+            {
+                Assert.True(host.ImportSystemDocument("legacy", "legacy", ModuleEvaluationSettings.EvaluateAsStandardModule).Succeeded);
+                Assert.True(host.ImportSystemDocument("config", "config.json", ModuleEvaluationSettings.None).Succeeded);
+                Assert.False(host.ImportSystemDocument("none", "none.js", ModuleEvaluationSettings.None).Succeeded);
+                Assert.True(host.Evaluate("import { next } from 'legacy'; import config from 'config'; globalThis.value = next(config.start);", ModuleEvaluationSettings.EvaluateAsStandardModule).Succeeded);
+                Assert.Equal(42, host.GetVariable("value").ResultValue);
+            }
+        }
+
         /// <summary>S3: an include path added later serves imports.</summary>
         [Fact]
         public void AddedIncludePathServesImports()

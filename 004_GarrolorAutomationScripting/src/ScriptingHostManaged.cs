@@ -36,9 +36,10 @@ namespace Garrolor.Automation.Scripting
             _scriptPathResolver = new ScriptPathResolver(includePaths);
             _assemblyPathResolver = new AssemblyPathResolver(assemblyLoadPaths);
 
+            // System documents are served by the loader only when loading is enabled.
+            _engine.DocumentSettings.AccessFlags = DocumentAccessFlags.EnableFileLoading;
             if (settings.HasFlag(ScriptingHostSettings.EnableModules))
             {
-                _engine.DocumentSettings.AccessFlags = DocumentAccessFlags.EnableFileLoading;
                 _engine.DocumentSettings.Loader = new ScriptDocumentLoader(_engine, _scriptPathResolver);
             }
 
@@ -93,7 +94,10 @@ namespace Garrolor.Automation.Scripting
             => Run(() =>
             {
                 var path = _scriptPathResolver.ResolvePath(documentPath);
-                _engine.DocumentSettings.AddSystemDocument(identifier, Category(moduleEvaluationSettings), File.ReadAllText(path));
+                // A JSON file becomes a module whose default export is its value.
+                var json = Path.GetExtension(path).Equals(".json", StringComparison.OrdinalIgnoreCase);
+                var text = File.ReadAllText(path);
+                _engine.DocumentSettings.AddSystemDocument(identifier, json ? ModuleCategory.Standard : Category(moduleEvaluationSettings), json ? "export default " + text + ";" : text);
                 return path;
             });
 
