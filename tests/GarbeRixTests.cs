@@ -113,7 +113,7 @@ namespace Tests
         {
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Ralbeto", false);
             Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Ralbeto", false);
-            Assert.False(new RegistryUpdate().UpdateRegistry(true, "CAMWorks"));
+            Assert.False(new RegistryUpdate().UpdateRegistry(true, "Mill"));
             try
             {
                 foreach (var hive in new[] { Registry.CurrentUser, Registry.LocalMachine })
@@ -121,7 +121,7 @@ namespace Tests
                     hive.CreateSubKey(@"Software\Ralbeto\Security").Dispose();
                     hive.CreateSubKey(@"Software\Ralbeto\SecuritySE").Dispose();
                 }
-                Assert.True(new RegistryUpdate().UpdateRegistry(true, "CAMWorks"));
+                Assert.True(new RegistryUpdate().UpdateRegistry(true, "Mill"));
                 Assert.True(new RegistryUpdate().UpdateRegistry(false, "CAMWorks for SolidEdge"));
 
                 string today = DateTime.Now.Day + "-" + DateTime.Now.ToString("MMM", System.Globalization.CultureInfo.InvariantCulture) + "-" + DateTime.Now.Year;

@@ -94,7 +94,7 @@ namespace Tests
             Assert.Equal("sDataLossWarning", message);
         }
 
-        /// <summary>T2, T3: the chosen module's rows replace the target's, committed, and the progress shows the last step.</summary>
+        /// <summary>T2, T3: the chosen module's rows replace the target's, committed, and the progress ends at 100 on the last step.</summary>
         [Fact]
         public void ImportsModuleRowsAndReportsProgress()
         {
@@ -107,7 +107,7 @@ namespace Tests
             int value = 0;
             string progress = string.Empty;
             _com.GetProgressStatus(ref value, ref progress);
-            Assert.True(value > 0);
+            Assert.Equal(100, value);
             Assert.Equal("Updating validation for EDM Data...", progress);
         }
 

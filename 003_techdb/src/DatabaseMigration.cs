@@ -320,7 +320,7 @@ namespace techdb
                                                 updatePatternMilling4_5AxisControlValues = true;
                                             }
                                             dbImport.CopyRecords(ref targetDbConnection, ref sourceDbConnection, ref srcDBTransaction, ref tgtDBTransaction, ref mill_tables, ref oCmd);
-                                            SetProgressStatus(GetProgressValue(ImportType.CLEANING, nSelectedModules, ref totalProgress), "Updating validation for MILL Data...");
+                                            SetProgressStatus(GetProgressValue(ImportType.POSTPROCESSING, nSelectedModules, ref totalProgress), "Updating validation for MILL Data...");
 
                                             if (version <= 2002)
                                             {
@@ -514,7 +514,7 @@ namespace techdb
 
                                             SetProgressStatus(GetProgressValue(ImportType.COPYING, nSelectedModules, ref totalProgress), "Copying TURN Data...");
                                             dbImport.CopyRecords(ref targetDbConnection, ref sourceDbConnection, ref srcDBTransaction, ref tgtDBTransaction, ref turn_tables, ref oCmd);
-                                            SetProgressStatus(GetProgressValue(ImportType.CLEANING, nSelectedModules, ref totalProgress), "Updating validation for TURN Data...");
+                                            SetProgressStatus(GetProgressValue(ImportType.POSTPROCESSING, nSelectedModules, ref totalProgress), "Updating validation for TURN Data...");
                                             if (version <= 2002)
                                             {
                                                 //while importing Turn data from old db(2002), need to update the defaults for newly introduced fields
@@ -637,7 +637,7 @@ namespace techdb
                                             }
                                             dbImport.CopyRecords(ref targetDbConnection, ref sourceDbConnection, ref srcDBTransaction, ref tgtDBTransaction, ref millturn_tables, ref oCmd);
 
-                                            SetProgressStatus(GetProgressValue(ImportType.CLEANING, nSelectedModules, ref totalProgress), "Updating validation for MILL-TURN Data...");
+                                            SetProgressStatus(GetProgressValue(ImportType.POSTPROCESSING, nSelectedModules, ref totalProgress), "Updating validation for MILL-TURN Data...");
                                             if (version <= 2002)
                                             {
                                                 //while importing Mill data from old db(2002), need to update the defaults for newly introduced fields
@@ -774,7 +774,7 @@ namespace techdb
 
                                             SetProgressStatus(GetProgressValue(ImportType.COPYING, nSelectedModules, ref totalProgress), "Copying EDM Data...");
                                             dbImport.CopyRecords(ref targetDbConnection, ref sourceDbConnection, ref srcDBTransaction, ref tgtDBTransaction, ref edm_tables, ref oCmd);
-                                            SetProgressStatus(GetProgressValue(ImportType.CLEANING, nSelectedModules, ref totalProgress), "Updating validation for EDM Data...");
+                                            SetProgressStatus(GetProgressValue(ImportType.POSTPROCESSING, nSelectedModules, ref totalProgress), "Updating validation for EDM Data...");
 
                                             if (version <= 2002)
                                             {
