@@ -1,5 +1,4 @@
-using System.Reflection;
-using System.Runtime.InteropServices;
+using System.IO;
 using Eureka;
 using Xunit;
 
@@ -7,13 +6,16 @@ namespace Tests
 {
     public class EurekaTests
     {
-        /// <summary>E1: `new Additive()` creates AdditiveClass, and ReadFromFile dispatches by DispId 2 on both sides.</summary>
+        /// <summary>E1: `new Additive()` creates the COM object, whose ReadFromFile reads the file its path names.</summary>
         [Fact]
-        public void AdditiveCreatesItsCoclassAndDispatchesReadFromFileByDispId2()
+        public void AdditiveReadsAnExistingFileAndNotAMissingOne()
         {
-            Assert.Equal(typeof(AdditiveClass), typeof(Additive).GetCustomAttribute<CoClassAttribute>().CoClass);
-            Assert.Equal(2, typeof(IEurekaAdditiveDisp).GetMethod("ReadFromFile").GetCustomAttribute<DispIdAttribute>().Value);
-            Assert.Equal(2, typeof(AdditiveClass).GetMethod("ReadFromFile").GetCustomAttribute<DispIdAttribute>().Value);
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "additive");
+            Additive additive = new Additive();
+            Assert.True(additive.ReadFromFile(path));
+            File.Delete(path);
+            Assert.False(additive.ReadFromFile(path));
         }
     }
 }
