@@ -50,6 +50,11 @@ struct Additive {
     uint32_t references;
 };
 
+static uint32_t AddRef(Additive *self)
+{
+    return ++self->references;
+}
+
 static HRESULT QueryInterface(Additive *self, const GUID *iid, void **object)
 {
     if (!object)
@@ -59,14 +64,9 @@ static HRESULT QueryInterface(Additive *self, const GUID *iid, void **object)
         *object = NULL;
         return E_NOINTERFACE;
     }
-    self->references++;
+    AddRef(self);
     *object = self;
     return S_OK;
-}
-
-static uint32_t AddRef(Additive *self)
-{
-    return ++self->references;
 }
 
 static uint32_t Release(Additive *self)
@@ -117,7 +117,7 @@ static int32_t ReadFromFile(Additive *self, BSTR filePath)
 {
     char *path = PathFromBstr(filePath), buffer[4096];
     FILE *file = path && *path ? fopen(path, "rb") : NULL;
-    int32_t read = 0;
+    int32_t read;
     free(path);
     if (!file)
         return 0;
