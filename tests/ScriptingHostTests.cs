@@ -35,7 +35,7 @@ namespace Tests
             return path;
         }
 
-        /// <summary>S1: evaluate, invoke, and a script file whose extensionless import resolves from an include path.</summary>
+        /// <summary>S1: evaluate, invoke, and a script file and a module string whose extensionless imports resolve from an include path.</summary>
         [Fact]
         public void EvaluatesInvokesAndExecutesScriptWithImports()
         {
@@ -48,6 +48,8 @@ namespace Tests
             Assert.True(_host.Evaluate("function twice(x) { return 2 * x; }").Succeeded);
             Assert.Equal(8, ((IResult<int>)_host.Invoke<int>("twice", 4)).ResultValue);
             Assert.Equal(6, _host.InvokeInternal("twice", 3).ResultValue);
+            Assert.True(_host.Evaluate("import { add } from 'mathx'; globalThis.sum = add(3, 4);", ModuleEvaluationSettings.EvaluateAsStandardModule).Succeeded);
+            Assert.Equal(7, _host.GetVariable("sum").ResultValue);
 
             var failed = _host.Evaluate("let local = 1; missing()", ModuleEvaluationSettings.EvaluateAsStandardModule);
             Assert.False(failed.Succeeded);
@@ -114,7 +116,7 @@ namespace Tests
             Assert.Equal("hi", _host.GetVariable("said").ResultValue);
         }
 
-        /// <summary>S4: hostArr copies into a host array, JSON.stringify goes through Json.NET for .NET objects, releaseComObj ignores others.</summary>
+        /// <summary>S4: hostArr copies into a host array, JSON.stringify goes through Json.NET for .NET objects and keeps null, releaseComObj ignores others.</summary>
         [Fact]
         public void ExtendedHostFunctionsServeScripts()
         {
@@ -123,6 +125,7 @@ namespace Tests
             Assert.Equal(new[] { 1, 2, 3 }, array);
             Assert.Equal("[\n    4,\n    5\n]", _host.Evaluate<string>("JSON.stringify(list)").ResultValue.Replace("\r", ""));
             Assert.Equal("[1,2]", _host.Evaluate<string>("JSON.stringify([1, 2], null, 0)").ResultValue);
+            Assert.Equal("null", _host.Evaluate<string>("JSON.stringify(null)").ResultValue);
             Assert.True(_host.Evaluate("ExtendedHostFunctions.releaseComObj(list)").Succeeded);
         }
 

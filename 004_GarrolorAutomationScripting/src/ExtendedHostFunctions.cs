@@ -100,7 +100,7 @@ namespace Garrolor.Automation.Scripting
         public void releaseComObj(object o)
         {
             // Non-COM objects are ignored, so scripts may call this on any value without an error.
-            if (Marshal.IsComObject(o))
+            if (o != null && Marshal.IsComObject(o))
             {
                 Marshal.ReleaseComObject(o);
             }

@@ -25,7 +25,7 @@ namespace Garrolor.Automation.Scripting
         internal const string _jsonStringify = @"
                 (function () {
                     let js = JSON.stringify;
-                    let isClr = v => v.toString() === '[object HostObject]' || v.toString() === '[object Object]';
+                    let isClr = v => v?.toString() === '[object HostObject]' || v?.toString() === '[object Object]';
                     JSON.stringify = (v, r, s = '  ') => isClr(v) ? ExtendedHostFunctions.dotnetJsonStringify(v) : js(v, r, s);
                 })()
 ";

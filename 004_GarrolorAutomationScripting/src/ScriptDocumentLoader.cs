@@ -28,9 +28,9 @@ namespace Garrolor.Automation.Scripting
         /// </summary>
         public async override Task<Document> LoadDocumentAsync(DocumentSettings settings, DocumentInfo? sourceInfo, string specifier, DocumentCategory category, DocumentContextCallback contextCallback)
         {
-            // If we have a sourceInfo, it means that we load it as a dependency and
-            // is supplied to us..
-            var additional = sourceInfo.HasValue ?
+            // If we have a sourceInfo with a URI, it means that we load it as a dependency of a file
+            // and its folder is supplied to us; a module run from a string has none.
+            var additional = sourceInfo?.Uri != null ?
                 new string[]
                 {
                     Path.GetDirectoryName(sourceInfo.Value.Uri.LocalPath),

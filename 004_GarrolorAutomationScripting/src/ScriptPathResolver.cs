@@ -18,8 +18,9 @@ namespace Garrolor.Automation.Scripting
     }
 
     /// <summary>
-    /// Resolves script files from the given path, then from caller-supplied folders, then from
-    /// configured load paths, optionally adding default extensions.
+    /// Resolves script files from the given path (a relative one only when no caller-supplied
+    /// folders are given), then from caller-supplied folders, then from configured load paths,
+    /// optionally adding default extensions.
     /// </summary>
     internal class ScriptPathResolver : IScriptPathResolver
     {
@@ -92,7 +93,9 @@ namespace Garrolor.Automation.Scripting
                 throw new ArgumentException($"Argument {nameof(scriptPath)} must describe a file path", nameof(scriptPath));
             }
 
-            if (File.Exists(scriptPath))
+            // A relative path as given counts only when no caller folders are searched, so an import
+            // looks next to its importer first.
+            if ((Path.IsPathRooted(scriptPath) || !additionalIncludes.Any()) && File.Exists(scriptPath))
             {
                 return scriptPath;
             }

@@ -31,7 +31,7 @@ namespace Garrolor.Automation.Scripting.Interfaces
             => Type.Equals(other.Type) && string.Equals(Text, other.Text, CurrentCulture);
 
         public override int GetHashCode()
-            => (Type, Text).GetHashCode();
+            => (Type, Text is null ? 0 : StringComparer.CurrentCulture.GetHashCode(Text)).GetHashCode();
 
         public static bool operator ==(ResultMessage left, ResultMessage right)
             => left.Equals(right);
