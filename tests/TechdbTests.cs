@@ -51,6 +51,46 @@ namespace Tests
             }
         }
 
+        /// <summary>A database holding the tables and rows the statements make.</summary>
+        private string Tables(params string[] statements)
+        {
+            var path = Path.GetTempFileName();
+            _files.Add(path);
+            Run(path, statements);
+            return path;
+        }
+
+        private static void Run(string path, params string[] statements)
+        {
+            using (var connection = Open(path))
+            {
+                Array.ForEach(statements, sql => Execute(connection, sql));
+            }
+        }
+
+        /// <summary>The connection the import itself opens on the database.</summary>
+        private static SQLiteConnection Open(string path)
+        {
+            var connection = (SQLiteConnection)new techdb.ConnectionFactory().GetConnection(techdb.Utils.GetSQLiteConnectionString(path));
+            connection.Open();
+            return connection;
+        }
+
+        private static List<string> Column(string path, string sql)
+        {
+            var values = new List<string>();
+            using (var connection = Open(path))
+            using (var command = new SQLiteCommand(sql, connection))
+            using (var reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    values.Add(reader.IsDBNull(0) ? "NULL" : Convert.ToString(reader.GetValue(0), System.Globalization.CultureInfo.InvariantCulture));
+                }
+            }
+            return values;
+        }
+
         private static List<long> OperationIds(string path)
         {
             var ids = new List<long>();
@@ -124,6 +164,63 @@ namespace Tests
 
             Assert.False(_com.ImportDatabase(Input(Database("2025/01", 1), target, edm: "true"), ref message));
             Assert.Equal("sUnsupportedDbVersion", message);
+
+            // Before 2018 the EDM schemes are replaced; an insert failing after the deletes fails the import.
+            var schemes = Database("2024/01", 9);
+            Run(schemes, "CREATE TABLE EDMFeaAttr (ID INTEGER, FeaID INTEGER, StrategyName TEXT, [Default] INTEGER)",
+                "INSERT INTO EDMFeaAttr VALUES (1, 10, 'Rough', 1)",
+                "CREATE TABLE EDMStrategyScheme (ID INTEGER, SchemeName TEXT, SchemeDesc TEXT, isDefault INTEGER)",
+                "INSERT INTO EDMStrategyScheme VALUES (5, 'Mine', 'Mine', 1)",
+                "CREATE TABLE EDMStrategySchemeparams (ID INTEGER, SchemeID INTEGER, FeaID INTEGER, StrategyID INTEGER)");
+            Assert.False(_com.ImportDatabase(Input(Database("2017/01", 1), schemes, edm: "true"), ref message));
+            Assert.Contains("StrategyName", message);
+            Assert.Equal(new List<string> { "Mine" }, Column(schemes, "SELECT SchemeName FROM EDMStrategyScheme"));
+        }
+
+        /// <summary>Upgrade steps copy NULLs and large IDs, swap CannedCycleUsing, and leave assemblies without a tool row alone.</summary>
+        [Fact]
+        public void UpgradeStepsUpdateTheRightRows()
+        {
+            var import = new techdb.DatabaseImport();
+            object none = null;
+            object source = Open(Tables("CREATE TABLE FeaDetail (ID INTEGER, MapToFeature INTEGER)", "INSERT INTO FeaDetail VALUES (1, 5), (2, NULL), (40000, 7)"));
+            var targetPath = Tables("CREATE TABLE FeaDetail (ID INTEGER, MapToFeature INTEGER)", "INSERT INTO FeaDetail VALUES (1, 0), (2, 3), (40000, 0)",
+                "CREATE TABLE TurnOperations (ID INTEGER)", "INSERT INTO TurnOperations VALUES (1)",
+                "CREATE TABLE TurnRghOperParams (ID INTEGER, CannedCycleUsing INTEGER)", "INSERT INTO TurnRghOperParams VALUES (1, 0), (2, 1), (3, 5)",
+                "CREATE TABLE MchToolTypeDesc (ID INTEGER)", "INSERT INTO MchToolTypeDesc VALUES (3)",
+                "CREATE TABLE MILLC (ID INTEGER, Radius REAL)", "INSERT INTO MILLC VALUES (1, 2.5)",
+                "CREATE TABLE ToolAssembly (ToolID INTEGER, ToolType INTEGER, EndRadius REAL)", "INSERT INTO ToolAssembly VALUES (1, 3, 0), (99, 3, 0.4)");
+            object target = Open(targetPath);
+            using ((IDisposable)source)
+            using ((IDisposable)target)
+            {
+                import.UpdateFeaDetailsTable(ref target, ref source, ref none, ref none);
+                import.UpdateTurnFinishParams(ref target, ref none);
+                import.UpdateEndRadius(ref target, ref none);
+            }
+            Assert.Equal(new List<string> { "5", "NULL", "7" }, Column(targetPath, "SELECT MapToFeature FROM FeaDetail ORDER BY ID"));
+            Assert.Equal(new List<string> { "1", "0", "0" }, Column(targetPath, "SELECT CannedCycleUsing FROM TurnRghOperParams ORDER BY ID"));
+            Assert.Equal(new List<string> { "2.5", "0.4" }, Column(targetPath, "SELECT EndRadius FROM ToolAssembly ORDER BY ToolID"));
+        }
+
+        /// <summary>A conversion rule or an old-table copy that fails partway throws to the import instead of being only logged.</summary>
+        [Fact]
+        public void FailingUpgradeStepsThrow()
+        {
+            var import = new techdb.DatabaseImport();
+            object none = null;
+            object target = Open(Tables("CREATE TABLE DefaultForNewFields (TableName TEXT, NewField TEXT, OldField TEXT, Operator TEXT, Value TEXT, IsNewField INTEGER)",
+                "INSERT INTO DefaultForNewFields VALUES ('Tools', 'Depth', 'OldDepth', '/', '0', 0)",
+                "CREATE TABLE Tools (ID INTEGER, OldDepth REAL, Depth REAL)", "INSERT INTO Tools VALUES (1, 4, 0)",
+                "CREATE TABLE NewParams (ID INTEGER PRIMARY KEY, Feed REAL)", "INSERT INTO NewParams VALUES (7, 1)"));
+            object source = Open(Tables("CREATE TABLE OldParams (ID INTEGER, Feed REAL)", "INSERT INTO OldParams VALUES (1, 2), (1, 3)"));
+            using ((IDisposable)source)
+            using ((IDisposable)target)
+            {
+                object command = new SQLiteCommand((SQLiteConnection)target);
+                Assert.Throws<DivideByZeroException>(() => import.AddDefaultValues(ref target, ref none));
+                Assert.ThrowsAny<Exception>(() => import.ImportDataFromOldTableToNew(ref source, ref target, ref none, ref none, ref command, "OldParams", "NewParams"));
+            }
         }
 
         /// <summary>T4: Register writes the AppID and CLSID keys for surrogate activation, Unregister removes them.</summary>
@@ -152,7 +249,7 @@ namespace Tests
         public void FeedSpeedQueriesFallBackAndComMethodEchoes()
         {
             Assert.Equal(0, _com.ClassCount());
-            Assert.Equal(1, _com.MaterialIndex("Steel"));
+            Assert.Equal(0, _com.MaterialIndex("Steel"));
             Assert.Equal(string.Empty, _com.ToolName(1, 1, 1, 1));
             Assert.Equal("hello", _com.ComMethod("hello"));
         }

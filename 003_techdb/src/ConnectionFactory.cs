@@ -89,6 +89,7 @@ namespace techdb
             else if (connectionType == ConnectionType.OleDBType)
             {
                 OleDbCommand command = new OleDbCommand();
+                command.Connection = (dynamic)connection;
                 command.Transaction = (dynamic)transaction;
                 return command;
             }

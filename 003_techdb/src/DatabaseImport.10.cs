@@ -42,9 +42,7 @@ namespace techdb
                         {
                             //check insert type
                             int iInsertType = Convert.ToInt16(_reader.GetValue(_reader.GetOrdinal("Insert Type")));
-                            // Convert.ToInt16 throws OverflowException for IDs above 32767; the
-                            // row is then logged as an error and skipped.
-                            int iId = Convert.ToInt16(_reader.GetValue(_reader.GetOrdinal("ID")));
+                            int iId = Convert.ToInt32(_reader.GetValue(_reader.GetOrdinal("ID")));
 
                             int iRowsAffected = 0;
                             // Stays 0 for other insert types or when no insert row is found, so
@@ -54,7 +52,7 @@ namespace techdb
                             if (iInsertType == 2 || iInsertType == 3)
                             {
                                 string szInsertTabRecSrc = _reader.GetValue(_reader.GetOrdinal("InsertTabRecSrc")).ToString();
-                                int iInsertId = Convert.ToInt16(_reader.GetValue(_reader.GetOrdinal("InsertID")));
+                                int iInsertId = Convert.ToInt32(_reader.GetValue(_reader.GetOrdinal("InsertID")));
                                 // The table name comes from the TurnTool row itself, so each
                                 // insert type can point at its own table.
                                 szSQL = "SELECT Length FROM [" +  szInsertTabRecSrc  + "] WHERE ID=" + iInsertId.ToString();

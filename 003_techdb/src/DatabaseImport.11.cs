@@ -21,7 +21,7 @@ namespace techdb
                 dynamic cmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType);
                 using (cmd)
                 {                   
-                    cmd.Connection = _targetConnection;
+                    cmd.Connection = (dynamic)_targetConnection;
                     sql = "UPDATE Bores set ShoulderLen = MaxAxlCutLen";
                     cmd.CommandText = sql;
                     // Each UPDATE has no WHERE clause and overwrites ShoulderLen in every row,

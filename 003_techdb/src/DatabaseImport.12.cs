@@ -47,15 +47,13 @@ namespace techdb
                                 // The command's connection is set again here because the update
                                 // statements must run on the target while the source reader is
                                 // still open on the other database.
-                                targetCmd.Connection = _targetConnection;
+                                targetCmd.Connection = (dynamic)_targetConnection;
                                 while (srcReader.Read())
                                 {
-                                    // Convert.ToInt16 throws OverflowException for values outside
-                                    // -32768..32767 and for DBNull. The catch then logs the error
-                                    // and skips the remaining rows.
-                                    int tableColumn = Convert.ToInt16(srcReader.GetValue(0));
-                                    int mapToFeature = Convert.ToInt16(srcReader.GetValue(1));
-                                    selectQuery = "UPDATE [FeaDetail] SET MapToFeature = " + mapToFeature.ToString() + " WHERE [ID] = " + tableColumn.ToString();
+                                    // A NULL MapToFeature is copied as NULL.
+                                    int tableColumn = Convert.ToInt32(srcReader.GetValue(0));
+                                    string mapToFeature = srcReader.IsDBNull(1) ? "NULL" : Convert.ToInt32(srcReader.GetValue(1)).ToString();
+                                    selectQuery = "UPDATE [FeaDetail] SET MapToFeature = " + mapToFeature + " WHERE [ID] = " + tableColumn.ToString();
                                     targetCmd.CommandText = selectQuery;
                                     // Adds the rows each update affected. A source ID with no
                                     // matching target row adds 0.

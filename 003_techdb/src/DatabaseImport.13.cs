@@ -19,7 +19,7 @@ namespace techdb
             {
                 using (var cmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType))
                 {
-                    cmd.Connection = _targetConnection;
+                    cmd.Connection = (dynamic)_targetConnection;
 
                     //Update table TurnDefaultHolder
                     sqlQuery = "Update TurnDefaultHolder set HolderEdge = 1 where HolderEdge < 1";

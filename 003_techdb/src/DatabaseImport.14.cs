@@ -23,7 +23,7 @@ namespace techdb
                     // between executions.
                     using (var updateFeedSpeedMethodCmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType))
                     {
-                        updateFeedSpeedMethodCmd.Connection = _targetConnection;
+                        updateFeedSpeedMethodCmd.Connection = (dynamic)_targetConnection;
                         while (reader.Read())
                         {
                             // The try is per operation, so one failure is logged and the loop

@@ -29,7 +29,7 @@ namespace techdb
                 var _targetCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType);
                 using (_targetCommand)
                 {
-                    _targetCommand.Connection = _targetConnection;
+                    _targetCommand.Connection = (dynamic)_targetConnection;
                     for (int i = 0; i < fmprocTables.Count; i++)
                     {
                         // Reset for each table, so each log line holds that table's count from

@@ -17,8 +17,8 @@ namespace techdb
             {
                 using (var queryDbReader = queryDbCommand.ExecuteReader())
                 {
-                    // This counter is shared across all tables and operations and is overwritten
-                    // on each update.
+                    // This counter is shared across all tables and operations and is reset for
+                    // each table.
                     int updatedRecords = 0;
                     if (queryDbReader.HasRows)
                     {
@@ -46,6 +46,8 @@ namespace techdb
                                     {
                                         for (int counter = 0; counter < allTurnOperationNamesTables.Count; counter++)
                                         {
+                                            updatedRecords = 0;
+                                            HashSet<int> setToOne = new HashSet<int>();
                                             // Table names come from GetAllTurnOperationTables and
                                             // are bracketed here so that names with spaces or
                                             // reserved words still parse.
@@ -62,15 +64,16 @@ namespace techdb
                                                             int id = Convert.ToInt16(selectQueryResult.GetValue(0));
                                                             commandText = "UPDATE " + allTurnOperationNamesTables[counter] + " SET CannedCycleUsing=1 WHERE ID = " + id.ToString();
                                                             targetDbcmd.CommandText = commandText;
-                                                            updatedRecords = targetDbcmd.ExecuteNonQuery();
+                                                            updatedRecords += targetDbcmd.ExecuteNonQuery();
+                                                            setToOne.Add(id);
                                                         }
                                                     }
                                                 }
                                             }
                                             // This second pass runs after the first pass has
-                                            // committed its updates, and it queries the table
-                                            // again, so it sees rows in their state after the
-                                            // first pass.
+                                            // committed its updates and queries the table again,
+                                            // so it skips the rows the first pass set to 1: the
+                                            // two passes swap zero and nonzero.
                                             commandText = "SELECT ID FROM [" + allTurnOperationNamesTables[counter] + "] WHERE CannedCycleUsing <> 0";
                                             selectQueryDbcmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, targetConnectionType, commandText);
                                             using (selectQueryDbcmd as IDisposable)
@@ -82,17 +85,15 @@ namespace techdb
                                                         while (selectQueryResult.Read())
                                                         {
                                                             int id = Convert.ToInt16(selectQueryResult.GetValue(0));
+                                                            if (setToOne.Contains(id)) continue;
                                                             commandText = "UPDATE " + allTurnOperationNamesTables[counter] + " SET CannedCycleUsing=0 WHERE ID = " + id.ToString();
                                                             targetDbcmd.CommandText = commandText;
-                                                            updatedRecords = targetDbcmd.ExecuteNonQuery();
+                                                            updatedRecords += targetDbcmd.ExecuteNonQuery();
                                                         }
                                                     }
                                                 }
                                             }
-                                            // This logs the value of updatedRecords when the table
-                                            // is finished. That value is the result of the last
-                                            // ExecuteNonQuery call, or what it held before if
-                                            // neither pass found rows.
+                                            // This logs the rows both passes updated in the table.
                                             AddLogs(updatedRecords.ToString() + " row(s) updated for CannedCycleUsing parameter in " + allTurnOperationNamesTables[counter]);
                                         }
                                     }

@@ -31,7 +31,7 @@ namespace techdb
                 dynamic command = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connType);
                 using (command)
                 {
-                    command.Connection = _targetConnection;
+                    command.Connection = (dynamic)_targetConnection;
                     sqlStatement = "UPDATE [" + tableName + "] SET IsRearTurretActive=1, IsFrontTurretActive=0 WHERE TurretType=1";
                     command.CommandText = sqlStatement;
                     rows = command.ExecuteNonQuery();

@@ -28,7 +28,7 @@ namespace techdb
                     {
                         using (var cmd2 = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, importType))
                         {
-                            cmd2.Connection = _targetConnection;
+                            cmd2.Connection = (dynamic)_targetConnection;
                             while (dr.Read())
                             {
                                 // Operation IDs are read as Int16, so an ID outside the short

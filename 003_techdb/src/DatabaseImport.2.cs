@@ -60,9 +60,8 @@ namespace techdb
                                     else
                                     {
                                         Console.WriteLine(table._TableName + " table is not available in target database");
+                                        count = 0;
                                     }
-                                    // When the target lacks the table, count still holds the
-                                    // source row count, so the log reports that many deletions.
                                     AddLogs(count.ToString() + " record(s) deleted from " + table._TableName);
                                 }
                             }
@@ -173,7 +172,7 @@ namespace techdb
                                     }
                                     catch (Exception e)
                                     {
-                                        AddLogs("Error : " + table._TableName);
+                                        AddLogs("Error : " + table._TableName + " @ " + e.Message);
                                         Console.WriteLine(e.Message);
                                     }
                                 }

@@ -31,7 +31,7 @@ namespace techdb
                         dynamic iCommandSource = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, _targetDBType);
                         using (iCommandSource as IDisposable)
                         {
-                            iCommandSource.Connection = _targetConnection;
+                            iCommandSource.Connection = (dynamic)_targetConnection;
                             while (dSourceCommandReader.Read())
                             {
                                 // The ID passes through Convert.ToInt16, so it must fit in a

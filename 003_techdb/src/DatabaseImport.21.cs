@@ -29,7 +29,7 @@ namespace techdb
 					{
 						// The update command shares the connection with the still-open reader, so
 						// the provider must allow a second command while reading.
-						updateCommand.Connection = _targetConnection;
+						updateCommand.Connection = (dynamic)_targetConnection;
 						while (reader.Read())
 						{
 							// Convert.ToInt16 throws OverflowException for IDs beyond the Int16

@@ -27,7 +27,7 @@ namespace techdb
                         using (dynamic _GetTurnOperationsCommand =
                                ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, _dbType))
                         {
-                            _GetTurnOperationsCommand.Connection = _targetConnection;
+                            _GetTurnOperationsCommand.Connection = (dynamic)_targetConnection;
                             while (_GetTurnOperationsReader.Read())
                             {
                                 // Convert.ToInt16 throws OverflowException for IDs above 32767;

@@ -23,7 +23,7 @@ namespace techdb
                         dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType);
                         using (dbCommand)
                         {
-                            dbCommand.Connection = _targetConnection;
+                            dbCommand.Connection = (dynamic)_targetConnection;
 
                             while (dataReader.Read())
                             {

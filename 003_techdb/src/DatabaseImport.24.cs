@@ -38,7 +38,7 @@ namespace techdb
                         dynamic dbCommand2 = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType);
                         using (dbCommand2)
                         {
-                            dbCommand2.Connection = _targetConnection;
+                            dbCommand2.Connection = (dynamic)_targetConnection;
                             while (rs.Read())
                             {
                                 try

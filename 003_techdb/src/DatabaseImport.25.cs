@@ -25,7 +25,7 @@ namespace techdb
                     {
                         // The update runs on the same connection while the reader is still open,
                         // so the provider must allow a second command while a reader is active.
-                        update_cmd.Connection = _targetConnection;
+                        update_cmd.Connection = (dynamic)_targetConnection;
 
                         while (tdpd_rdr.Read())
                         {

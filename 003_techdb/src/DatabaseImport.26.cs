@@ -28,7 +28,7 @@ namespace techdb
 							, type);
 						using (logConnection)
 						{
-							logConnection.Connection = _targetConnection;
+							logConnection.Connection = (dynamic)_targetConnection;
 
 							while (sourceDataReader.Read())
 							{

@@ -32,7 +32,7 @@ namespace techdb
                     // result leaves the tables untouched.
                     if (rd.HasRows)
                     {
-                        cmdWrite.Connection = _targetConnection;
+                        cmdWrite.Connection = (dynamic)_targetConnection;
                         // Parameter rows go first so no row points at a deleted scheme.
                         cmdWrite.CommandText = "DELETE FROM TurnStrategySchemeparams";
                         cmdWrite.ExecuteNonQuery();

@@ -9,7 +9,7 @@ namespace techdb
     {
         /// <summary>
         /// Replaces all wire-EDM strategy schemes with one default scheme (ID 1) whose parameters
-        /// come from the default rows of EDMFeaAttr; failures are logged, not thrown.
+        /// come from the default rows of EDMFeaAttr; failures are logged and rethrown.
         /// </summary>
         public void UpdateEDMStrategyParams(ref object _targetConnection, ref object _targetTransaction)
         {
@@ -34,7 +34,7 @@ namespace techdb
                             // an empty EDMFeaAttr leaves the old data untouched.
                             if (_Reader.HasRows)
                             {
-                                _Command.Connection = _targetConnection;
+                                _Command.Connection = (dynamic)_targetConnection;
                                 // Parameters are deleted before schemes because they refer to a
                                 // scheme by SchemeID.
                                 _Command.CommandText = "DELETE FROM EDMStrategySchemeparams";
@@ -79,6 +79,7 @@ namespace techdb
             catch (Exception ex)
             {
                 AddLogs("Error : UpdateEDMStrategyParams @ " + ex.Message);
+                throw;
             }
         }
     }

@@ -30,7 +30,7 @@ namespace techdb
                 // caller.
                 using (targetCommand)
                 {
-                    targetCommand.Connection = _targetConnection;
+                    targetCommand.Connection = (dynamic)_targetConnection;
                     ///FeaHoleTap
                     strToExecute = "UPDATE  FeaHoleTap  SET LowDiaRange=0 WHERE LowDiaRange < 0";
                     targetCommand.CommandText = strToExecute;
@@ -45,7 +45,7 @@ namespace techdb
                     rowsAffected = targetCommand.ExecuteNonQuery();
                     AddLogs(rowsAffected.ToString() + " row(s) updated for MinLenRange in FeaHoleTap table");
 
-                    targetCommand.Connection = _targetConnection;
+                    targetCommand.Connection = (dynamic)_targetConnection;
                     
 
                     // Zero counts as invalid for upper limits, so both zero and negative become
@@ -83,7 +83,7 @@ namespace techdb
 
                 using (targetCommand)
                 {
-                    targetCommand.Connection = _targetConnection;
+                    targetCommand.Connection = (dynamic)_targetConnection;
                     
                     ///TurnCircularInsert - Metric
                     strToExecute = "update  TurnCircularInsert set Radius = [Inscribed Circle] /2";

@@ -54,8 +54,8 @@ namespace techdb
 			{
 				obj = ((inVal == true) ? 1 : 0);
 			}
-			// A separate if, so a match here overrides the earlier 1 with -1.
-			if (_connection.GetType().ToString().ToLower().Contains("microsoft.ace.oledb") == true)
+			// A separate if, so an Access connection overrides the earlier 1 with -1.
+			if (Utils.GetDatabaseType(ref _connection) == DatabaseType.MSAccess)
 			{
 				obj = ((inVal == true) ? -1 : 0);
 			}

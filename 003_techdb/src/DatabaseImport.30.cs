@@ -22,7 +22,7 @@ namespace techdb
                     : ConnectionType.OleDBType;
                 using (var _targetCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType))
                 {
-                    _targetCommand.Connection = _targetConnection;
+                    _targetCommand.Connection = (dynamic)_targetConnection;
 
                     // The three updates run in order on one command; if one throws, the later ones
                     // are skipped and the rows already changed stay changed within the caller's
@@ -127,7 +127,7 @@ namespace techdb
                             // connection and transaction; nothing here commits or rolls back.
                             using (var _targetCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType))
                             {
-                                _targetCommand.Connection = _targetConnection;
+                                _targetCommand.Connection = (dynamic)_targetConnection;
 
                                 // Only rows with ShankType = 0 get the shoulder values; with 22
                                 // the statement reads "SET ShoulderDia = <dia> , ShankLength =

@@ -90,7 +90,7 @@ namespace techdb
                         {
                             using (var dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType))
                             {
-                                dbCommand.Connection = _targetConnection;
+                                dbCommand.Connection = (dynamic)_targetConnection;
 
                                 string inToolAssemblyTabel = "";
                                 // A tooling table whose name contains "in_" is paired with
@@ -112,10 +112,9 @@ namespace techdb
                                 else if (databaseType == DatabaseType.SQLite)
                                 {
                                     // SQLite has no UPDATE with JOIN here, so a correlated
-                                    // subquery is used; assemblies of this type with no matching
-                                    // row in mTable get EndRadius set to NULL rather than left
-                                    // unchanged.
-                                    sqlQuery = "UPDATE " + inToolAssemblyTabel.ToString() + " SET EndRadius = (select " + millColName.ToString() + " from " + mTable.ToString() + " where  " + mTable.ToString() + ".ID = " + inToolAssemblyTabel.ToString() + ".ToolID) where " + inToolAssemblyTabel.ToString() + ".ToolType = " + item.ToString();
+                                    // subquery is used; as with the joins, assemblies of this type
+                                    // with no matching row in mTable are left unchanged.
+                                    sqlQuery = "UPDATE " + inToolAssemblyTabel.ToString() + " SET EndRadius = (select " + millColName.ToString() + " from " + mTable.ToString() + " where  " + mTable.ToString() + ".ID = " + inToolAssemblyTabel.ToString() + ".ToolID) where " + inToolAssemblyTabel.ToString() + ".ToolType = " + item.ToString() + " and " + inToolAssemblyTabel.ToString() + ".ToolID in (select ID from " + mTable.ToString() + ")";
                                 }
                                 else if (databaseType == DatabaseType.MSAccess)
                                 {
@@ -174,7 +173,7 @@ namespace techdb
                 // the second never runs and only a single error is logged.
                 using (var dbCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, connectionType))
                 {
-                    dbCommand.Connection = _targetConnection;
+                    dbCommand.Connection = (dynamic)_targetConnection;
                     sqlCommand = "DefPrmAdvanced3Axis_RoughOperParams";
                     // No WHERE clause: every row in the table is set to 0.
                     sqlQuery = "update " + sqlCommand + " set Adaptive_Machine_Cavities=0";

@@ -34,7 +34,7 @@ namespace techdb
                 using (var cmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, targetConnectionType))
                 {
 
-                    cmd.Connection = _targetConnection;
+                    cmd.Connection = (dynamic)_targetConnection;
                     qurey = "UPDATE [" + @tableName + "] SET DisplayCutCompFirstMove = 1";
                     cmd.CommandText = qurey;
                     rowCount = cmd.ExecuteNonQuery();
@@ -67,7 +67,7 @@ namespace techdb
                 string tableName = "DefPrmProbeFeaOperParams";
                 using (var cmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, targetConnectionType))
                 {
-                    cmd.Connection = _targetConnection;
+                    cmd.Connection = (dynamic)_targetConnection;
                     qurey = "UPDATE [" + @tableName + "] SET XProbeCycleMethod = XProbeCycleMethod + 1 , YProbeCycleMethod = YProbeCycleMethod +1 , ZProbeCycleMethod = ZProbeCycleMethod + 1";
                     cmd.CommandText = qurey;
                     rowCount = cmd.ExecuteNonQuery();

@@ -148,8 +148,8 @@ namespace techdb
 
         /// <summary>
         /// Backs up the three turning tables, each paired with its _in variant where one exists, in
-        /// a fixed order. The first exception stops the remaining tables and is logged rather than
-        /// thrown.
+        /// a fixed order. The first exception stops the remaining tables and is logged and
+        /// rethrown.
         /// </summary>
         public void BkupTurnPrimeInsertData(ref object _sourceConnection, ref object _targetConnection, ref object _sourceTransaction, ref object _targetTransaction)
         {
@@ -172,12 +172,13 @@ namespace techdb
             catch (Exception ex)
             {
                 AddLogs("Error : BkupTurnPrimeInsertData @ " + ex.Message);
+                throw;
             }
         }
 
         /// <summary>
         /// Backs up the tool-assembly and tool-crib tables. As with the turning backup, the first
-        /// failure stops the rest and is logged rather than thrown.
+        /// failure stops the rest and is logged and rethrown.
         /// </summary>
         public void BkupBarrelToolData(ref object _sourceConnection, ref object _targetConnection, ref object _sourceTransaction, ref object _targetTransaction)
         {
@@ -201,6 +202,7 @@ namespace techdb
             catch (Exception ex)
             {
                 AddLogs("Error : BkupBarrelToolData @ " + ex.Message);
+                throw;
             }
         }
 

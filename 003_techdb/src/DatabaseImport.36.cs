@@ -111,7 +111,7 @@ namespace techdb
         /// <summary>
         /// Each table is restored from its _bkup copy, taking only the rows whose insert type is
         /// 16. The tables run in a fixed order, and the first exception stops the remaining tables
-        /// and is only logged.
+        /// and is logged and rethrown.
         /// </summary>
         public void UpdateTurnPrimeInsertData(ref object _sourceConnection, ref object _targetConnection, ref object _sourceTransaction, ref object _targetTransaction)
         {
@@ -168,6 +168,7 @@ namespace techdb
             catch (Exception ex)
             {
                 AddLogs("Error : BkupTurnPrimeInsertData @ " + ex.Message);
+                throw;
             }
 
         }
@@ -199,8 +200,8 @@ namespace techdb
         }
         /// <summary>
         /// This method replaces any old backup with a fresh copy of the table and then empties the
-        /// table itself. Because a failure is only logged, a failed CREATE leaves the old backup
-        /// dropped while the live table still holds its rows.
+        /// table itself. A failure is logged and rethrown, so the caller's transaction undoes a
+        /// dropped backup.
         /// </summary>
         private void BkupAnyData(ref object _sourceConnection, ref object _targetConnection, ref object _sourceTransaction, ref object _targetTransaction,string tablename1)
         {
@@ -214,7 +215,7 @@ namespace techdb
 
                 using (dynamic cmdBackUp = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, sConnection))
                 {
-                    cmdBackUp.Connection = _targetConnection;
+                    cmdBackUp.Connection = (dynamic)_targetConnection;
 
                     // check already tablename_bkup  Table is there then we have to Delete before create due to error
 
@@ -234,7 +235,7 @@ namespace techdb
                     { sQuery = "CREATE TABLE " + strtablename + "_bkup as SELECT * FROM " + strtablename; }
                     else
                     { sQuery = "SELECT " + strtablename + ".* INTO " + strtablename + "_bkup  FROM " + strtablename; }
-                    cmdBackUp.Connection = _targetConnection;
+                    cmdBackUp.Connection = (dynamic)_targetConnection;
                     cmdBackUp.CommandText = sQuery;
                     cmdBackUp.ExecuteNonQuery();
                     Console.WriteLine(strtablename + "_bkup table created");
@@ -251,6 +252,7 @@ namespace techdb
             catch (Exception ex)
             {
                 AddLogs("Error : " + tablename1 + " @ " + ex.Message);
+                throw;
             }
         }
 

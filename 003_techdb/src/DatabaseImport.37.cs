@@ -26,7 +26,12 @@ namespace techdb
             string sqlText = "SELECT ID FROM TurnOperations where ID in(1,2,5,6,8)";
             using (dynamic _tableCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, _targetConnectionType, sqlText))
             {
-                using (dynamic _tableReader = _tableCommand.ExecuteReader())
+                // The IDs are read into a table first, so no reader is open on the connection
+                // while the updates run.
+                DataTable operationIds = new DataTable();
+                using (dynamic idReader = _tableCommand.ExecuteReader())
+                    operationIds.Load(idReader);
+                using (dynamic _tableReader = operationIds.CreateDataReader())
                 {
                     int val = 0;
                     if (_tableReader.HasRows)
@@ -36,7 +41,7 @@ namespace techdb
                         {
                             // Commands from the factory are bound to the connection again here,
                             // since the same command is reused for every table and ID.
-                            command.Connection = _targetConnection;
+                            command.Connection = (dynamic)_targetConnection;
                             while (_tableReader.Read())
                             {
                                 try

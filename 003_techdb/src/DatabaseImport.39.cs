@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 
 namespace techdb
 {
@@ -51,7 +52,12 @@ namespace techdb
 
                         using (dynamic collTypesCmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, v, strMillFeatureAttrids))
                         {
-                            using (dynamic collTypes = collTypesCmd.ExecuteReader())
+                            // Attribute rows are read into tables too, so no reader stays open
+                            // while the nested query and the update run.
+                            DataTable defaultAttributes = new DataTable();
+                            using (dynamic attributeReader = collTypesCmd.ExecuteReader())
+                                defaultAttributes.Load(attributeReader);
+                            using (dynamic collTypes = defaultAttributes.CreateDataReader())
                             {
                                 if (!collTypes.HasRows)
                                 {
@@ -66,7 +72,10 @@ namespace techdb
 
                                     using (dynamic fetQueryCmd = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, v, strQryFirstAttrib))
                                     {
-                                        using (dynamic fetQuery = fetQueryCmd.ExecuteReader())
+                                        DataTable firstAttribute = new DataTable();
+                                        using (dynamic attributeReader = fetQueryCmd.ExecuteReader())
+                                            firstAttribute.Load(attributeReader);
+                                        using (dynamic fetQuery = firstAttribute.CreateDataReader())
                                         {
                                             if (fetQuery.HasRows)
                                             {

@@ -38,9 +38,8 @@ namespace techdb
                                 using (tn)
                                 using (var rTn = tn.ExecuteReader())
                                 {
-                                    // An error stops only the current table. The next rule in
-                                    // DefaultForNewFields is still processed, but the row count
-                                    // for the failed table is never logged.
+                                    // An error is written out and rethrown, so the import fails
+                                    // rather than keep a half-updated table.
                                     try
                                     {
                                         if (rTn.HasRows)
@@ -49,8 +48,7 @@ namespace techdb
                                             {
                                                 object ID = rTn.GetValue(rTn.GetOrdinal("ID"));
                                                 // A NULL cell becomes an empty string, and
-                                                // Convert.ToDecimal then throws FormatException,
-                                                // which is caught per table.
+                                                // Convert.ToDecimal then throws FormatException.
                                                 string aval = rTn.GetValue(rTn.GetOrdinal(sfld)).ToString();
                                                 switch (op)
                                                 {
@@ -61,9 +59,7 @@ namespace techdb
                                                         aval = (Convert.ToDecimal(aval) * Convert.ToDecimal(val)).ToString();
                                                         break;
                                                     case "/":
-                                                        // A Value of 0 throws DivideByZeroException. The
-                                                        // catch below then ends this table's loop, and rows
-                                                        // already updated keep their new values.
+                                                        // A Value of 0 throws DivideByZeroException.
                                                         aval = (Convert.ToDecimal(aval) / (Convert.ToDecimal(val))).ToString();
                                                         break;
                                                     case "+":
@@ -99,6 +95,7 @@ namespace techdb
                                     catch (Exception Ex)
                                     {
                                         Console.WriteLine("Error : " + tbl + " @ " + Ex.Message);
+                                        throw;
                                     }
                                 }
                             }

@@ -54,7 +54,7 @@ namespace techdb
                                 dynamic targetCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, targetDatabaseType);
                                 using (targetCommand)
                                 {
-                                    targetCommand.Connection = _targetConnection;
+                                    targetCommand.Connection = (dynamic)_targetConnection;
                                     // The target is cleared before the inserts so that re-running
                                     // an import replaces rows instead of duplicating them.
                                     targetCommand.CommandText = "DELETE FROM  " + strTargetTableName.ToString();
@@ -130,9 +130,10 @@ namespace techdb
             }
             catch (Exception ex)
             {
-                // Errors are logged and swallowed, so the caller never sees an exception and the
-                // target may be left partly filled.
+                // Errors are logged and rethrown, so the caller does not go on with a cleared or
+                // partly filled target.
                 AddLogs("Error : ImportDataFromOldTableToNew [" + strSourceTableName + " , " + strTargetTableName + "] @ " + ex.Message);
+                throw;
             }
         }
 

@@ -30,7 +30,7 @@ namespace techdb
                             // so an empty source leaves the existing configurations in place.
                             if (readerSrc.HasRows)
                             {
-                                tempCmd.Connection = _targetConnection;
+                                tempCmd.Connection = (dynamic)_targetConnection;
 
                                 //Delete all the steps
                                 tempCmd.CommandText = "DELETE FROM MSHoleConfigSteps";

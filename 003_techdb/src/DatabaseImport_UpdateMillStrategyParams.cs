@@ -22,7 +22,7 @@ namespace techdb
                     // so an empty result leaves the existing schemes untouched.
                     if (_reader.HasRows)
                     {
-                        cmdInsert.Connection = _targetConnection;
+                        cmdInsert.Connection = (dynamic)_targetConnection;
 
                         // CPL-2253 - Delete any System Params related to MillStrategies
                         cmdInsert.CommandText = "DELETE FROM MillStrategySchemeparams";

@@ -45,7 +45,7 @@ namespace techdb
                         // open.
                         using (dynamic _copyCommand = ConnectionFactory.GetDbCommand(ref _targetConnection, ref _targetTransaction, _connectionType))
                         {
-                            _copyCommand.Connection = _targetConnection;
+                            _copyCommand.Connection = (dynamic)_targetConnection;
 
                             while (_reader.Read())
                             {

@@ -25,7 +25,7 @@ namespace techdb
          public static Double ConvertMetersToInches(Double dValue)
          {
            
-             const Double inchesUnit = 39.00;
+             const Double inchesUnit = 1 / 0.0254; //1 meter = 39.3700787 inches
            
              
              return dValue * inchesUnit;

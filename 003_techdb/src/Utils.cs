@@ -174,13 +174,14 @@ namespace techdb
         {
             techdb.DatabaseType databaseType = techdb.DatabaseType.Undefined;
 
-            // The tests are ordered from most to least specific. The final "oledb.oledbconnection"
-            // match also covers any other OleDb connection type name.
+            // The tests are ordered from most to least specific. The provider names Access only in
+            // the connection string; the final "oledb.oledbconnection" match also covers any other
+            // OleDb connection type name.
             if (_connection.GetType().ToString().ToLower().Contains("sqlite"))
             {
                 databaseType = techdb.DatabaseType.SQLite;
             }
-            else if (_connection.GetType().ToString().ToLower().Contains("microsoft.ace.oledb"))
+            else if (((string)_connection.ConnectionString).ToLower().Contains("microsoft.ace.oledb"))
             {
                 databaseType = techdb.DatabaseType.MSAccess;
             }

@@ -42,9 +42,8 @@ namespace techdb
                                 {
                                     // The source table is read newest first, so only the first row
                                     // matters and the new ID is one past the largest FeaOperID; an
-                                    // empty table leaves it at 0. Convert.ToInt16 throws once an
-                                    // ID exceeds 32767.
-                                    LastFeaOperID = Convert.ToInt16(reader.GetValue(0)) + 1;
+                                    // empty table leaves it at 0.
+                                    LastFeaOperID = Convert.ToInt32(reader.GetValue(0)) + 1;
                                 }
                             }
                             reader.Close();
@@ -139,9 +138,10 @@ namespace techdb
             }
             catch (Exception ex)
             {
-                // Any failure is only logged, not rethrown, so statements already executed stay
-                // applied unless the caller's transaction is rolled back.
+                // Any failure is logged and rethrown, so the caller's transaction rolls back the
+                // statements already executed.
                 AddLogs("Error : DefPrmOpPrms @ " + ex.Message);
+                throw;
             }
         }
 

@@ -141,9 +141,8 @@ namespace pelralia
         
         
         /// <summary>
-        /// Every query method returns its default value (empty string, 0, or 1 for the index
-        /// lookups) when validation fails or the call throws, so callers cannot tell a failure from
-        /// a real result.
+        /// Every query method returns its default value (empty string or 0) when validation fails
+        /// or the call throws.
         /// </summary>
         public String ProgramPath() 
         {
@@ -368,9 +367,8 @@ namespace pelralia
 
         public int ClassIndex(string sclassName)
         {
-            // Defaults to 1 rather than 0, so a failed lookup is indistinguishable from a class
-            // found at index 1.
-            int value = 1;
+            // Defaults to 0, so a failed lookup is not taken for the class at index 1.
+            int value = 0;
 
             try
             {
@@ -401,8 +399,8 @@ namespace pelralia
 
         public int MaterialIndex(string smaterialName)
         {
-            // Same default of 1 as ClassIndex, returned when validation or the call fails.
-            int value = 1;
+            // Same default of 0 as ClassIndex, returned when validation or the call fails.
+            int value = 0;
 
             try
             {
