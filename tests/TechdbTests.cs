@@ -22,11 +22,9 @@ namespace Tests
         /// <summary>A technology database holding its version and, if given, an EDMOperation row.</summary>
         private string Database(string version, int? operationId, bool withDefaultForNewFields = true)
         {
-            var path = Path.GetTempFileName();
-            _files.Add(path);
-            using (var connection = new SQLiteConnection("Data Source=" + path))
+            var path = Tables();
+            using (var connection = Open(path))
             {
-                connection.Open();
                 Execute(connection, "CREATE TABLE techdbverinfotable (version TEXT)");
                 Execute(connection, "INSERT INTO techdbverinfotable VALUES (@value)", version);
                 Execute(connection, "CREATE TABLE EDMOperation (ID INTEGER PRIMARY KEY, Name TEXT, Depth REAL)");
@@ -91,23 +89,7 @@ namespace Tests
             return values;
         }
 
-        private static List<long> OperationIds(string path)
-        {
-            var ids = new List<long>();
-            using (var connection = new SQLiteConnection("Data Source=" + path))
-            using (var command = new SQLiteCommand("SELECT ID FROM EDMOperation ORDER BY ID", connection))
-            {
-                connection.Open();
-                using (var reader = command.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        ids.Add(reader.GetInt64(0));
-                    }
-                }
-            }
-            return ids;
-        }
+        private static List<string> OperationIds(string path) => Column(path, "SELECT ID FROM EDMOperation ORDER BY ID");
 
         private static Dictionary<string, string> Input(string source, string target, string force = "false", string edm = "false") => new Dictionary<string, string>
         {
@@ -142,7 +124,7 @@ namespace Tests
             string message = string.Empty;
 
             Assert.True(_com.ImportDatabase(Input(Database("2019/01", 1), target, edm: "true"), ref message), message);
-            Assert.Equal(new List<long> { 1 }, OperationIds(target));
+            Assert.Equal(new List<string> { "1" }, OperationIds(target));
 
             int value = 0;
             string progress = string.Empty;
@@ -160,7 +142,7 @@ namespace Tests
 
             Assert.False(_com.ImportDatabase(Input(Database("2019/01", 1), target, edm: "true"), ref message));
             Assert.Contains("no such table: DefaultForNewFields", message);
-            Assert.Equal(new List<long> { 9 }, OperationIds(target));
+            Assert.Equal(new List<string> { "9" }, OperationIds(target));
 
             Assert.False(_com.ImportDatabase(Input(Database("2025/01", 1), target, edm: "true"), ref message));
             Assert.Equal("sUnsupportedDbVersion", message);
