@@ -1,9 +1,0 @@
-using System.Data.OleDb;
-using System.Data.SQLite;
-
-namespace techdb
-{
-    public partial class DatabaseImport
-    {
-    }
-}
