@@ -3,7 +3,7 @@ using Eureka;
 
 namespace Examples
 {
-    /// <summary>E1: reads an additive file through the Eureka COM server.</summary>
+    /// <summary>Reads an additive file through the Eureka COM server.</summary>
     internal static class EurekaExample
     {
         internal static int Run(string[] args)

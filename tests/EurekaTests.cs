@@ -6,7 +6,7 @@ namespace Tests
 {
     public class EurekaTests
     {
-        /// <summary>E1: `new Additive()` creates the COM object, whose ReadFromFile reads the file its path names.</summary>
+        /// <summary>`new Additive()` creates the COM object, whose ReadFromFile reads the file its path names.</summary>
         [Fact]
         public void AdditiveReadsAnExistingFileAndNotAMissingOne()
         {
