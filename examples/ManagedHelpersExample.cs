@@ -9,7 +9,7 @@ using Garrolor.Automation.Scripting.Interfaces;
 namespace Examples
 {
     /// <summary>
-    /// M1: does the native host's part. Its own function, called through a function pointer as the
+    /// Does the native host's part. Its own function, called through a function pointer as the
     /// native callback, reads the object a script hands it and answers with a text.
     /// </summary>
     internal static unsafe class ManagedHelpersExample

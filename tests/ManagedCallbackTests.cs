@@ -20,7 +20,7 @@ namespace Tests
                 : IntPtr.Zero;
         };
 
-        /// <summary>M1: a script calls the native callback as a delegate; script objects arrive as dictionaries.</summary>
+        /// <summary>A script calls the native callback as a delegate; script objects arrive as dictionaries.</summary>
         [Fact]
         public void ScriptCallsNativeCallbackThroughDelegate()
         {
