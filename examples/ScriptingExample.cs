@@ -9,7 +9,7 @@ namespace Examples
     internal static class ScriptingExample
     {
         /// <summary>
-        /// S1: runs a script file as a module, its imports resolved from the include paths given; a
+        /// Runs a script file as a module, its imports resolved from the include paths given; a
         /// module has no completion value, so the script leaves its result in the global `result`.
         /// </summary>
         internal static int RunScript(string[] args)
@@ -26,7 +26,7 @@ namespace Examples
             }
         }
 
-        /// <summary>S3: resolves an assembly name across the folders given.</summary>
+        /// <summary>Resolves an assembly name across the folders given.</summary>
         internal static int ResolveAssembly(string[] args)
         {
             var path = new AssemblyPathResolver(args.Skip(1)).ResolvePath(args[0]);

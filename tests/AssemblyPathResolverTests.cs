@@ -16,7 +16,7 @@ namespace Tests
             Directory.Delete(_second, true);
         }
 
-        /// <summary>S3: an assembly name resolves to NAME.dll in the first folder that holds it, or to null.</summary>
+        /// <summary>An assembly name resolves to NAME.dll in the first folder that holds it, or to null.</summary>
         [Fact]
         public void ResolvesAssemblyNameAcrossFolders()
         {

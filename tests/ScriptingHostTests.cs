@@ -35,7 +35,7 @@ namespace Tests
             return path;
         }
 
-        /// <summary>S1: evaluate, invoke, and a script file and a module string whose extensionless imports resolve from an include path.</summary>
+        /// <summary>Evaluate, invoke, and a script file and a module string whose extensionless imports resolve from an include path.</summary>
         [Fact]
         public void EvaluatesInvokesAndExecutesScriptWithImports()
         {
@@ -57,7 +57,7 @@ namespace Tests
             Assert.False(_host.IsVariableSet("local").ResultValue);
         }
 
-        /// <summary>S2: variables set, read, tested, removed, and formatted objects round-trip; a tracking scope removes what it set.</summary>
+        /// <summary>Variables set, read, tested, removed, and formatted objects round-trip; a tracking scope removes what it set.</summary>
         [Fact]
         public void SetsGetsAndRemovesVariables()
         {
@@ -85,7 +85,7 @@ namespace Tests
             Assert.False(_host.IsVariableSet("b").ResultValue);
         }
 
-        /// <summary>S1: a script file and a JSON file imported under identifiers serve a module's imports.</summary>
+        /// <summary>A script file and a JSON file imported under identifiers serve a module's imports.</summary>
         [Fact]
         public void ImportsSystemDocumentsUnderIdentifiers()
         {
@@ -101,7 +101,7 @@ namespace Tests
             }
         }
 
-        /// <summary>S3: an include path added later serves imports.</summary>
+        /// <summary>An include path added later serves imports.</summary>
         [Fact]
         public void AddedIncludePathServesImports()
         {
@@ -116,7 +116,7 @@ namespace Tests
             Assert.Equal("hi", _host.GetVariable("said").ResultValue);
         }
 
-        /// <summary>S4: hostArr copies into a host array, JSON.stringify goes through Json.NET for .NET objects and keeps null, releaseComObj ignores others.</summary>
+        /// <summary>hostArr copies into a host array, JSON.stringify goes through Json.NET for .NET objects and keeps null, releaseComObj ignores others.</summary>
         [Fact]
         public void ExtendedHostFunctionsServeScripts()
         {
@@ -129,7 +129,7 @@ namespace Tests
             Assert.True(_host.Evaluate("ExtendedHostFunctions.releaseComObj(list)").Succeeded);
         }
 
-        /// <summary>S5: LogMessage raises MessageLogged, AddType makes a type reachable by its name.</summary>
+        /// <summary>LogMessage raises MessageLogged, AddType makes a type reachable by its name.</summary>
         [Fact]
         public void LogsMessagesAndAddsTypes()
         {
@@ -143,7 +143,7 @@ namespace Tests
             Assert.Equal("ab", _host.Evaluate<string>("new StringBuilder('a').Append('b').ToString()").ResultValue);
         }
 
-        /// <summary>S6: a script object becomes a dictionary without its null members; an ExpandoObject is its own dictionary.</summary>
+        /// <summary>A script object becomes a dictionary without its null members; an ExpandoObject is its own dictionary.</summary>
         [Fact]
         public void ScriptObjectsConvertToDictionaries()
         {

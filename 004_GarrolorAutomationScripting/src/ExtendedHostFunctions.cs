@@ -55,7 +55,7 @@ namespace Garrolor.Automation.Scripting
         /// <summary>
         /// additionalFolders is accepted but not searched; only Paths are tried.
         /// </summary>
-        public string ResolvePath(string path, System.Collections.Generic.IEnumerable<string> additionalFolders)
+        public string ResolvePath(string path, IEnumerable<string> additionalFolders)
         {
             // A path that already exists as given, relative to the working directory or absolute,
             // wins over every configured folder.

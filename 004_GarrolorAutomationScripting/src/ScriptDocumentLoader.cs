@@ -17,7 +17,7 @@ namespace Garrolor.Automation.Scripting
         internal ScriptDocumentLoader(ScriptEngine scriptEngine, IScriptPathResolver pathResolver)
         {
             _engine = scriptEngine ?? throw new ArgumentNullException(nameof(scriptEngine));
-            PathResolver = pathResolver ?? throw new ArgumentNullException(nameof(pathResolver)); ;
+            PathResolver = pathResolver ?? throw new ArgumentNullException(nameof(pathResolver));
         }
 
         internal IScriptPathResolver PathResolver { get; }
