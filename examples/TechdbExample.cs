@@ -6,7 +6,7 @@ using pelralia;
 namespace Examples
 {
     /// <summary>
-    /// T1-T6: does the CAM program's part. It creates pelralia.ManagedComObject, builds the input
+    /// Does the CAM program's part. It creates pelralia.ManagedComObject, builds the input
     /// dictionary from the arguments and prints what comes back.
     /// </summary>
     internal static class TechdbExample

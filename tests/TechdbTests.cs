@@ -102,7 +102,7 @@ namespace Tests
             ["EDMData"] = edm,
         };
 
-        /// <summary>T1: an older source imports, a newer one does not; forced, a newer minor of the same major warns of data loss.</summary>
+        /// <summary>An older source imports, a newer one does not; forced, a newer minor of the same major warns of data loss.</summary>
         [Fact]
         public void ChecksSourceVersionAgainstTarget()
         {
@@ -116,7 +116,7 @@ namespace Tests
             Assert.Equal("sDataLossWarning", message);
         }
 
-        /// <summary>T2, T3: the chosen module's rows replace the target's, committed, and the progress ends at 100 on the last step.</summary>
+        /// <summary>The chosen module's rows replace the target's, committed, and the progress ends at 100 on the last step.</summary>
         [Fact]
         public void ImportsModuleRowsAndReportsProgress()
         {
@@ -133,7 +133,7 @@ namespace Tests
             Assert.Equal("Updating validation for EDM Data...", progress);
         }
 
-        /// <summary>T2: a failing step returns false with its message, and nothing of the import is committed.</summary>
+        /// <summary>A failing step returns false with its message, and nothing of the import is committed.</summary>
         [Fact]
         public void FailedImportReturnsMessageAndCommitsNothing()
         {
@@ -205,7 +205,7 @@ namespace Tests
             }
         }
 
-        /// <summary>T4: Register writes the AppID and CLSID keys for surrogate activation, Unregister removes them.</summary>
+        /// <summary>Register writes the AppID and CLSID keys for surrogate activation, Unregister removes them.</summary>
         [Fact]
         public void RegistersForSurrogateActivation()
         {
@@ -226,7 +226,7 @@ namespace Tests
             Assert.Null(Registry.ClassesRoot.OpenSubKey(@"CLSID\" + clsid));
         }
 
-        /// <summary>T5, T6: without the feeds-and-speeds COM server the queries give their defaults; ComMethod echoes.</summary>
+        /// <summary>Without the feeds-and-speeds COM server the queries give their defaults; ComMethod echoes.</summary>
         [Fact]
         public void FeedSpeedQueriesFallBackAndComMethodEchoes()
         {
