@@ -12,7 +12,7 @@ using Stubs;
 namespace Examples
 {
     /// <summary>
-    /// G1-G12: does the activation utility's part, as a client (not a server), and prints what
+    /// Does the activation utility's part, as a client (not a server), and prints what
     /// the API gives back. Both licence servers are the refusing stand-ins of stubs/.
     /// </summary>
     internal static class GarbeRixExample

@@ -21,7 +21,7 @@ namespace Tests
 
         private static string LastLogRow() => File.ReadLines("ActivationUtilityLog.txt").Last();
 
-        /// <summary>G1, G2, G4: online activation, reactivation and deactivation of all fail with the wrapper's code and message.</summary>
+        /// <summary>Online activation, reactivation and deactivation of all fail with the wrapper's code and message.</summary>
         [Fact]
         public void OnlineActivationsFailWithTheWrappersError()
         {
@@ -37,7 +37,7 @@ namespace Tests
             Assert.Equal(APISTATUS.FAILURE, api.DeactivateAllProduct(true, "", ids));
         }
 
-        /// <summary>G3: a refused deactivation writes its row, with the error code, to ActivationUtilityLog.txt.</summary>
+        /// <summary>A refused deactivation writes its row, with the error code, to ActivationUtilityLog.txt.</summary>
         [Fact]
         public void DeactivationIsLogged()
         {
@@ -48,7 +48,7 @@ namespace Tests
             Assert.Contains("ACT-3", row);
         }
 
-        /// <summary>G5: the offline deactivation request gives no request, its error through GetLastError.</summary>
+        /// <summary>The offline deactivation request gives no request, its error through GetLastError.</summary>
         [Fact]
         public void OfflineDeactivationReportsThroughGetLastError()
         {
@@ -58,7 +58,7 @@ namespace Tests
             Assert.Contains("ManualDeactivation refused", api.GetLastError().ErrorMessage);
         }
 
-        /// <summary>G6: each step of the manual flow returns no request, or FAILURE, with the code its callback set.</summary>
+        /// <summary>Each step of the manual flow returns no request, or FAILURE, with the code its callback set.</summary>
         [Fact]
         public void ManualFlowCarriesTheCallbackCode()
         {
@@ -72,7 +72,7 @@ namespace Tests
             Assert.Contains("CompositeManualReturn refused", library.errObj.ErrorMessage);
         }
 
-        /// <summary>G7, G9: with no valid activations the product list stays empty and no ID has a state or a product.</summary>
+        /// <summary>With no valid activations the product list stays empty and no ID has a state or a product.</summary>
         [Fact]
         public void NoActiveProducts()
         {
@@ -85,7 +85,7 @@ namespace Tests
             Assert.Null(library.GetActivcationIdForGivenProduct(false, "Product"));
         }
 
-        /// <summary>G8, G10: the test service is asked for the entitlement, refuses it, and the refusal is logged; unreachable fails too.</summary>
+        /// <summary>The test service is asked for the entitlement, refuses it, and the refusal is logged; unreachable fails too.</summary>
         [Fact]
         public void OnlineProductListIsRefusedByTheService()
         {
@@ -107,7 +107,7 @@ namespace Tests
             Assert.Equal(0, product.dt.Rows.Count);
         }
 
-        /// <summary>G11: the date lands under Security, or SecuritySE for the one product it names, in both hives; false without the keys.</summary>
+        /// <summary>The date lands under Security, or SecuritySE for the one product it names, in both hives; false without the keys.</summary>
         [Fact]
         public void RecordsActivationDateInRegistry()
         {
@@ -139,7 +139,7 @@ namespace Tests
             }
         }
 
-        /// <summary>G12: a v4 request and a response with line items go to XML and back.</summary>
+        /// <summary>A v4 request and a response with line items go to XML and back.</summary>
         [Fact]
         public void V4MessagesRoundTripThroughXml()
         {

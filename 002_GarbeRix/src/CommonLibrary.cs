@@ -176,7 +176,7 @@ namespace GarbeRix
                     // For state 2 during deactivation or reactivation, the product name is a ';'
                     // list of fields. Only the "NAME=" fields are kept. For example,
                     // "NAME=A;VER=1;NAME=B" adds rows for A and B.
-                    if(state == State.DEACTIVATE || state == Model.State.REACTIVATE) 
+                    if(state == State.DEACTIVATE || state == State.REACTIVATE) 
                     {
                         List<string> products = new List<string>();
                         string[] temProducts = prodName.Split(new char[] { ';' });
@@ -287,8 +287,7 @@ namespace GarbeRix
             string year = strDate.Substring(0, 4);
             string month = strDate.Substring(4, 2);
             string date = strDate.Substring(6, 2);
-            string str = date + "-" + strMonthName[Convert.ToInt32(month) - 1] + "-" + year;
-            return str;
+            return date + "-" + strMonthName[Convert.ToInt32(month) - 1] + "-" + year;
         }
 
 
