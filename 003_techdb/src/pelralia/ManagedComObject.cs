@@ -42,9 +42,9 @@ namespace pelralia
                 techdb.DatabaseMigration migrationObj = new techdb.DatabaseMigration();
                 techdb.Status st = migrationObj.Run(inputParams);
 
-                // Any nonzero status code is treated as failure; only zero counts as success, and
-                // only the status message reaches the caller.
-                if ((int)st.Code != 0)
+                // Any code but SUCCESS is treated as failure, and only the status message reaches
+                // the caller.
+                if (st.Code != techdb.StatusCode.SUCCESS)
                 {
                     errorMessage = st.Message;
                     return false;
@@ -67,7 +67,7 @@ namespace pelralia
                 techdb.DatabaseMigration migrationObj = new techdb.DatabaseMigration();
                 techdb.Status st = migrationObj.IsValidDBVersionToImport(inputParams);
 
-                if ((int)st.Code != 0)
+                if (st.Code != techdb.StatusCode.SUCCESS)
                 {
                     errorMessage = st.Message;
                     return false;
